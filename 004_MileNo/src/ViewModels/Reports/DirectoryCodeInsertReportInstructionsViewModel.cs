@@ -1,0 +1,39 @@
+using RalviTo.Utilities;
+using MileNoCom.Models;
+using RalviTo.Configuration;
+using MileNo.ViewModels.FacilityDTO;
+using GalaSoft.MvvmLight.Command;
+using System.Windows;
+using GarveVik.CrossCutting;
+using RalviTo.Models.SqlCe.Code;
+using RalviTo.DataLayer.Service;
+using MileNo.ViewModels;
+using MileNo.ViewModels.Reports;
+using MileNo.Providers;
+using MileNo.ServiceModels;
+using GarveVik.Enums;
+
+namespace MileNo.ViewModels.Reports
+{
+    /// <summary>
+    /// Report choice that builds the directory code insert report from the database file for one
+    /// unit.
+    /// </summary>
+    public class DirectoryCodeInsertReportInstructionsViewModel : BaseReportInstructionsViewModel
+    {
+        public DirectoryCodeInsertReportInstructionsViewModel()
+            : base(Properties.Resources.ReportName_DirectoryCodeInsert)
+        {
+
+        }
+
+        public override BaseReportViewModel GetReport(string dbPath, string unitKey)
+        {
+            // The path is turned into a Jet connection string, so dbPath must name a Jet database
+            // file rather than a ready connection string.
+            string newConStr = DatabaseHelper.JetConnectionString(dbPath);
+            ReportProvider provider = new ReportProvider(newConStr);
+            return provider.GetDirectoryCodeInsertReport(unitKey);
+        }
+    }
+}

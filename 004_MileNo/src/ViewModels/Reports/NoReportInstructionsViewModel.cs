@@ -1,0 +1,34 @@
+using RalviTo.Utilities;
+using MileNoCom.Models;
+using RalviTo.Configuration;
+using MileNo.ViewModels.FacilityDTO;
+using GalaSoft.MvvmLight.Command;
+using System.Windows;
+using GarveVik.CrossCutting;
+using RalviTo.Models.SqlCe.Code;
+using RalviTo.DataLayer.Service;
+using MileNo.ViewModels;
+using MileNo.ViewModels.Reports;
+using MileNo.Providers;
+
+namespace MileNo.ViewModels.Reports
+{
+    /// <summary>
+    /// Placeholder choice shown when no report is selected.
+    /// </summary>
+    public class NoReportInstructionsViewModel : BaseReportInstructionsViewModel
+    {
+        public NoReportInstructionsViewModel()
+            : base(Properties.Resources.ReportName_NoneSelected)
+        {
+
+        }
+
+        public override BaseReportViewModel GetReport(string dbPath, string unitKey)
+        {
+            // Null means there is nothing to show, so callers must handle a null report from this
+            // choice.
+            return null;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MileNo.Views.Controls.Buttons
+{
+    public partial class RefreshButton : Button
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Button subclass whose appearance is defined in its XAML.
+        /// </summary>
+        public RefreshButton()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows;
+
+using AvalonControlsLibrary.Behaviors;
+
+namespace MileNo.Views.Dialogs
+{
+    public partial class BulkDeleteCredentialsModal : Window
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Dialog whose content and behaviour are defined in XAML.
+        /// </summary>
+        public BulkDeleteCredentialsModal()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}

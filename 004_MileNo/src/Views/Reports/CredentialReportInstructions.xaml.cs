@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MileNo.Views.Reports
+{
+    /// <summary>
+    /// Interaction logic for CredentialReportInstructions.xaml
+    /// </summary>
+    public partial class CredentialReportInstructions : UserControl
+    {
+        /// <summary>
+        /// The code-behind only loads the XAML; the panel holds no logic of its own.
+        /// </summary>
+        public CredentialReportInstructions()
+        {
+            InitializeComponent();
+        }
+    }
+}

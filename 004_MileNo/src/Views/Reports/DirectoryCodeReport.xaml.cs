@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MileNo.Views.Reports
+{
+    public partial class DirectoryCodeReport : UserControl
+    {
+        /// <summary>
+        /// Loads the XAML layout; this view has no other code-behind logic.
+        /// </summary>
+        public DirectoryCodeReport()
+        {
+            InitializeComponent();
+        }
+    }
+}

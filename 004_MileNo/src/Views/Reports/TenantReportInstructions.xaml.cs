@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace MileNo.Views.Reports
+{
+    public partial class TenantReportInstructions : UserControl
+    {
+        /// <summary>
+        /// Loads the XAML layout; this view has no other code-behind logic.
+        /// </summary>
+        public TenantReportInstructions()
+        {
+            InitializeComponent();
+        }
+    }
+}
