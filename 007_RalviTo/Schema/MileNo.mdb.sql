@@ -1,0 +1,1 @@
+create table Probe2 (Id integer);
