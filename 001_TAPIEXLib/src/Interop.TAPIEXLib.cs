@@ -2362,11 +2362,12 @@ namespace TAPIEXLib {
         }
 
         /// <summary>
-        /// Calls Finalize directly. SuppressFinalize afterwards keeps the runtime from running the
-        /// finalizer again for this object.
+        /// Releases the connection point, if held. SuppressFinalize afterwards keeps the runtime from
+        /// running the finalizer for this object.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            if ((this.m_ConnectionPoint != null)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); }
+            this.m_ConnectionPoint = null;
             System.GC.SuppressFinalize(this);
         }
     }

@@ -476,5 +476,176 @@ namespace braneTia
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string pbBase64Dec([In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string Base64String);
+        
+        /// <summary>
+        /// Members of ExternalConnection beyond _ExternalConnection: the public variables and
+        /// properties of the component's class.
+        /// </summary>
+        [DispId(1073938432)]
+        public virtual extern bool mBinaryFlag { [DispId(1073938432)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938432)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938435)]
+        public virtual extern ExternalConnectionControl mobjForm { [DispId(1073938435)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)] get; [DispId(1073938435)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.Interface)] set; }
+        
+        [DispId(1073938436)]
+        public virtual extern bool mblnSetCommControl { [DispId(1073938436)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938436)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938437)]
+        public virtual extern bool mblnReceiveAlreadyRunning { [DispId(1073938437)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938437)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938438)]
+        public virtual extern int lngTLogRecordCount { [DispId(1073938438)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938438)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938449)]
+        public virtual extern object gobjConn { [DispId(1073938449)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.IDispatch)] get; [DispId(1073938449)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.IDispatch)] set; }
+        
+        [DispId(1073938450)]
+        public virtual extern int glngUnitKey { [DispId(1073938450)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938450)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938451)]
+        public virtual extern int glngTsite0 { [DispId(1073938451)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938451)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938452)]
+        public virtual extern int glngFID { [DispId(1073938452)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938452)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938453)]
+        public virtual extern string gstrFPGA { [DispId(1073938453)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1073938453)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1073938454)]
+        public virtual extern bool gblnConnecting { [DispId(1073938454)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938454)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938455)]
+        public virtual extern bool gblnAvoidTransactions { [DispId(1073938455)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938455)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938456)]
+        public virtual extern bool gblnSameSession { [DispId(1073938456)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938456)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938457)]
+        public virtual extern bool gblnAvoidOnCommEvent { [DispId(1073938457)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938457)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938461)]
+        public virtual extern object mobjRTMForm { [DispId(1073938461)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.IDispatch)] get; [DispId(1073938461)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.IDispatch)] set; }
+        
+        [DispId(1073938462)]
+        public virtual extern bool gblnSchedulerScreen { [DispId(1073938462)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938462)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938463)]
+        public virtual extern string strMajorVersion { [DispId(1073938463)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1073938463)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1073938464)]
+        public virtual extern string strMinorVersion { [DispId(1073938464)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1073938464)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1073938465)]
+        public virtual extern bool mblnRTMEnabled { [DispId(1073938465)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938465)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938466)]
+        public virtual extern bool mblnRTMStart { [DispId(1073938466)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938466)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938468)]
+        public virtual extern XArrayDBObject.XArrayDB arrXDBConnectSet { [DispId(1073938468)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)] get; [DispId(1073938468)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.Interface)] set; }
+        
+        [DispId(1073938479)]
+        public virtual extern string mstrReceivedPacket { [DispId(1073938479)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1073938479)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1073938480)]
+        public virtual extern string mstrModemResponse { [DispId(1073938480)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1073938480)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1073938481)]
+        public virtual extern bool mblnGotResponse { [DispId(1073938481)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938481)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938482)]
+        public virtual extern bool mblnManualDisconnect { [DispId(1073938482)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938482)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938483)]
+        public virtual extern string mFirmwareFromHandshake { [DispId(1073938483)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1073938483)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1073938485)]
+        public virtual extern int mlngFIDFromDB { [DispId(1073938485)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938485)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938487)]
+        public virtual extern bool mblnFastTransaction { [DispId(1073938487)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938487)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938489)]
+        public virtual extern short mintFastTransactionRecNo { [DispId(1073938489)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938489)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938490)]
+        public virtual extern bool mblnBurstTenantPS { [DispId(1073938490)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938490)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938491)]
+        public virtual extern short mintTenantPSCount { [DispId(1073938491)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938491)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938492)]
+        public virtual extern bool mblnTenantPSTimeOut { [DispId(1073938492)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938492)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938493)]
+        public virtual extern bool blnMisMatch { [DispId(1073938493)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1073938493)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1073938494)]
+        public virtual extern object tmrRTM { [DispId(1073938494)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.IDispatch)] get; [DispId(1073938494)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.IDispatch)] set; }
+        
+        [DispId(1073938495)]
+        public virtual extern object pbComSearchPort { [DispId(1073938495)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.IDispatch)] get; [DispId(1073938495)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.IDispatch)] set; }
+        
+        [DispId(1745027080)]
+        public virtual extern bool controlPanel { [DispId(1745027080)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1745027080)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1745027079)]
+        public virtual extern string CarieerStatus { [DispId(1745027079)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1745027079)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1745027078)]
+        public virtual extern bool SetCommControlToPort { [DispId(1745027078)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1745027078)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1745027077)]
+        public virtual extern bool pbIsRetryRequired { [DispId(1745027077)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        
+        [DispId(1745027076)]
+        public virtual extern object UserCancelled { [DispId(1745027076)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Struct)] get; [DispId(1745027076)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.Struct)] set; }
+        
+        [DispId(1745027075)]
+        public virtual extern string ConnectPrefix { [DispId(1745027075)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1745027075)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        [DispId(1745027074)]
+        public virtual extern int SysError { [DispId(1745027074)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(1745027074)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][param: In()] set; }
+        
+        [DispId(1745027073)]
+        public virtual extern bool gblnIsConnected { [DispId(1745027073)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        
+        [DispId(1745027072)]
+        public virtual extern bool gblnIsAwakened { [DispId(1745027072)][MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        
+        /// <summary>
+        /// _ExternalConnection declares ExtConnControl as a get_/set_ pair with a by-ref setter,
+        /// which the ExtConnControl property above cannot implement.
+        /// </summary>
+        [DispId(1745027081)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        extern ExternalConnectionControl _ExternalConnection.get_ExtConnControl();
+        
+        [DispId(1745027081)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        extern void _ExternalConnection.set_ExtConnControl([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref ExternalConnectionControl p0);
+        
+        /// <summary>
+        /// ExternalConnection declares ExtConnControl as a get_/set_ pair with a by-ref setter,
+        /// which the ExtConnControl property above cannot implement.
+        /// </summary>
+        [DispId(1745027081)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        extern ExternalConnectionControl ExternalConnection.get_ExtConnControl();
+        
+        [DispId(1745027081)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        extern void ExternalConnection.set_ExtConnControl([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref ExternalConnectionControl p0);
+        
+        /// <summary>
+        /// Events of __ExternalConnection; the runtime connects them through the event provider.
+        /// </summary>
+        public virtual extern event __ExternalConnection_ErrorMessageEventHandler ErrorMessage;
+        public virtual extern event __ExternalConnection_ProgressMessageEventHandler ProgressMessage;
+        public virtual extern event __ExternalConnection_StatusMessageEventHandler StatusMessage;
+        public virtual extern event __ExternalConnection_DebugMessageEventHandler DebugMessage;
+        public virtual extern event __ExternalConnection_GetUserResponseEventHandler GetUserResponse;
     }
 }

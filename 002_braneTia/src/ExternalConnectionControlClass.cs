@@ -469,5 +469,200 @@ namespace braneTia
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
         public virtual extern bool get_UserCanceled();
+
+        /// <summary>
+        /// Members of ExternalConnectionControl beyond _ExternalConnectionControl: the public
+        /// variables and properties of the component's class.
+        /// </summary>
+        [global::System.Runtime.InteropServices.DispId(1073938432)]
+        public virtual extern object gfrmParent {
+            [global::System.Runtime.InteropServices.DispId(1073938432)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938432)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938433)]
+        public virtual extern int glngUnitKey {
+            [global::System.Runtime.InteropServices.DispId(1073938433)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938433)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938434)]
+        public virtual extern string gstrTraceON {
+            [global::System.Runtime.InteropServices.DispId(1073938434)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938434)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938435)]
+        public virtual extern string gstrTraceMode {
+            [global::System.Runtime.InteropServices.DispId(1073938435)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938435)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938436)]
+        public virtual extern string gstrTraceLogPath {
+            [global::System.Runtime.InteropServices.DispId(1073938436)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938436)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938438)]
+        public virtual extern ExternalConnection mobjConnectionManager {
+            [global::System.Runtime.InteropServices.DispId(1073938438)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938438)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938439)]
+        public virtual extern ExternalControlPanel mobjControlPanel {
+            [global::System.Runtime.InteropServices.DispId(1073938439)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938439)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938445)]
+        public virtual extern bool mblnSchedulerScreen {
+            [global::System.Runtime.InteropServices.DispId(1073938445)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938445)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938446)]
+        public virtual extern VBA.Collection gcolTags {
+            [global::System.Runtime.InteropServices.DispId(1073938446)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938446)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938447)]
+        public virtual extern bool gblnIsModified {
+            [global::System.Runtime.InteropServices.DispId(1073938447)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938447)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938448)]
+        public virtual extern bool gblnRecieveAll {
+            [global::System.Runtime.InteropServices.DispId(1073938448)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938448)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938449)]
+        public virtual extern bool gblnNoTrans {
+            [global::System.Runtime.InteropServices.DispId(1073938449)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938449)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938450)]
+        public virtual extern bool gblnCancelUpgrade {
+            [global::System.Runtime.InteropServices.DispId(1073938450)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938450)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938451)]
+        public virtual extern int glngFormID {
+            [global::System.Runtime.InteropServices.DispId(1073938451)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938451)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1073938453)]
+        public virtual extern short mintHistoricalTransOption {
+            [global::System.Runtime.InteropServices.DispId(1073938453)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [global::System.Runtime.InteropServices.DispId(1073938453)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        [global::System.Runtime.InteropServices.DispId(1745027082)]
+        public virtual extern XArrayDBObject.XArrayDB DBPrefixes {
+            [global::System.Runtime.InteropServices.DispId(1745027082)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Events of __ExternalConnectionControl; the runtime connects them through the event
+        /// provider.
+        /// </summary>
+        public virtual extern event __ExternalConnectionControl_ErrorMessageEventHandler ErrorMessage;
+        public virtual extern event __ExternalConnectionControl_ProgressMessageEventHandler ProgressMessage;
+        public virtual extern event __ExternalConnectionControl_DebugMessageEventHandler DebugMessage;
+        public virtual extern event __ExternalConnectionControl_StatusMessageEventHandler StatusMessage;
+        public virtual extern event __ExternalConnectionControl_ClearProgressEventHandler ClearProgress;
+        public virtual extern event __ExternalConnectionControl_GetUserResponseEventHandler GetUserResponse;
     }
 }

@@ -13,7 +13,7 @@ namespace braneTia
   [ComImport()]
   [Guid("38FAFDFE-4FBA-4764-9DC4-F5A3B63A3EB2")]
   [TypeLibType(TypeLibTypeFlags.FHidden)]
-  public interface ExternalConnectionControl___v0
+  public interface ExternalConnectionControl
   {
     /// <summary>
     /// Fields that the VB6 class exposes publicly appear here as properties with getter and setter,

@@ -12,7 +12,7 @@ namespace braneTia
     /// type-library flag marks the interface hidden in browsers; it does not change binding.
     /// </summary>
     [ComImport, TypeLibType((short) 0x10), Guid("257B8D42-9EE3-4AF4-81B0-86EFD0F28C6E")]
-    public interface ExternalConnection___v1
+    public interface ExternalConnection
     {
         /// <summary>
         /// The 0x4003xxxx DispIds belong to plain data members exposed as read/write properties.

@@ -308,6 +308,7 @@ namespace braneTia
         [SpecialName]
         bool get_UserCanceled();
     }
+#if false // other copies: _ExternalControlPanel.cs and _ExternalReceiveInfo.cs are built
     /// <summary>
     /// Hidden, dual, non-extensible interface bound by vtable order. Keep the declaration order
     /// unchanged.
@@ -370,4 +371,5 @@ namespace braneTia
         [return: MarshalAs(UnmanagedType.BStr)]
         string pbBase64Dec([In, Out, MarshalAs(UnmanagedType.BStr)] ref string Base64String);
     }
+#endif
 }

@@ -43,8 +43,46 @@ namespace braneTia
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6009000d)]
         public virtual extern void pbSetLatchStatuses([In, Optional, Out] ref short intDoorNum);
+        /// <summary>
+        /// The control properties of clsControlPanel, with the DispIds it gives them.
+        /// </summary>
+        [DispId(0x40030003)]
+        public virtual extern object mobjForm { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030003)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030003)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030008)]
+        public virtual extern object chkDoor2 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030008)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030008)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030009)]
+        public virtual extern object chkDoor3 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030009)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030009)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x4003000a)]
+        public virtual extern object chkDoor4 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000a)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000a)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x4003000c)]
+        public virtual extern object cmdExecute { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000c)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000c)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x4003000d)]
+        public virtual extern object dtpUnitDateTime { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000d)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000d)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x4003000b)]
+        public virtual extern object lblConnectStatus { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000b)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000b)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x4003000f)]
+        public virtual extern object lblDoorLatch1 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000f)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000f)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030010)]
+        public virtual extern object lblDoorLatch2 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030010)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030010)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030013)]
+        public virtual extern object lblLatchStatus { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030013)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030013)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x4003000e)]
+        public virtual extern object lblUnitDateTime { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000e)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4003000e)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030011)]
+        public virtual extern object lblDoorLatch3 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030011)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030011)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030012)]
+        public virtual extern object lblDoorLatch4 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030012)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030012)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030004)]
+        public virtual extern object lstUnitActions { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030004)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030004)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030005)]
+        public virtual extern object lblLatchEndTime { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030005)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030005)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030006)]
+        public virtual extern object dtpLatchEndTime { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030006)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030006)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
+        [DispId(0x40030007)]
+        public virtual extern object chkDoor1 { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030007)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030007)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
     }
 
+#if false // other version: clsControlPanel.cs is built
     /// <summary>
     /// Hidden interface that describes the panel's form controls as dispatch properties. Every
     /// property and method is bound by its DispId, so changing an id breaks late-bound callers even
@@ -118,4 +156,5 @@ namespace braneTia
         [DispId(0x6009000d), MethodImpl(MethodImplOptions.InternalCall)]
         void pbSetLatchStatuses([In, Out, Optional] ref short intDoorNum);
     }
+#endif
 }

@@ -403,12 +403,13 @@ namespace braneTia
         }
 
         /// <summary>
-        /// Finalize releases the held COM references, and suppressing finalization afterwards keeps
-        /// that cleanup from running a second time.
+        /// Releases the held connection point, and suppressing finalization afterwards keeps the
+        /// finalizer from running.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            if (m_ConnectionPoint != null) Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
             GC.SuppressFinalize(this);
         }
     }

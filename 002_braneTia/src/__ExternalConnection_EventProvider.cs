@@ -339,12 +339,12 @@ namespace braneTia
         }
 
         /// <summary>
-        /// Releases the COM references through Finalize and then prevents a second run by the
-        /// finalizer.
+        /// Releases the connection point, if held, and then keeps the finalizer from running.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            if (m_ConnectionPoint != null) Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
             GC.SuppressFinalize(this);
         }
     }

@@ -6,7 +6,7 @@ namespace braneTia {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.Guid("EB481B6F-D5E6-4FBF-9A4F-770B1EBE45BA")]
-    public interface clsConnectionManager___v1 {
+    public interface clsConnectionManager {
         
         /// <summary>
         /// The getter and setter of each property share one DISPID, so late-bound callers and this

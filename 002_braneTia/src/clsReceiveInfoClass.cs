@@ -62,5 +62,31 @@ namespace braneTia
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string pbBase64Dec(
           [MarshalAs(UnmanagedType.BStr), In, Out] ref string Base64String);
+
+        [DispId(1073938433)]
+        public virtual extern clsConnectionManager gobjConnManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1073938433)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1073938433)]
+            [param: In, MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        [DispId(1073938434)]
+        public virtual extern object mobjForm
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1073938434)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1073938434)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace braneTia
     [Guid("F81BF067-3E77-4E77-A62B-5A5931106B0D")]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComImport]
-    public interface clsReceiveInfo___v0
+    public interface clsReceiveInfo
     {
         /// <summary>
         /// Connection manager property. It is marshalled as a vtable interface, not IDispatch, so

@@ -8,7 +8,7 @@ namespace braneTia
     /// class bindings.
     /// </summary>
     [ComImport, Guid("5EC55776-1DE6-4133-B559-A745358046C7"), TypeLibType((short)0x10)]
-    public interface clsConnectSet___v0
+    public interface _clsConnectSet
     {
         /// <summary>
         /// mobjForm uses a property DispId in the 0x4003 range, separate from the 0x6003 method

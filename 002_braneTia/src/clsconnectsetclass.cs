@@ -47,5 +47,7 @@ namespace braneTia
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000b)]
         public virtual extern bool pbGetConnectSetName([In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object objConn, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string strConnectSetName, [In, Out] ref short intConnectSetNumber);
+        [DispId(0x40030007)]
+        public virtual extern object mobjForm { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030007)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40030007)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
     }
 }
