@@ -10,7 +10,6 @@ using GalaSoft.MvvmLight.Threading;
 using Microsoft.Shell;
 using GarveVik.Enums;
 using GarveVik.Helpers;
-using GarveVik.Logic.Backup;
 using MileNo.Messages;
 using MileNo.ViewModels;
 using RalviTo.LocalData;
@@ -100,9 +99,9 @@ namespace MileNo
                 }
                 else
                 {
-                    // Stand-alone and online cloud modes go to login. Every other stored mode
+                    // Online and Service modes go to login. Every other stored mode
                     // takes the offline path.
-                    if (systemMode == SystemMode.StandAlone.ToString() || systemMode == SystemMode.CloudServiceProviderOnline.ToString())
+                    if (systemMode == SystemMode.Online.ToString() || systemMode == SystemMode.Service.ToString())
                     {
                         StartupUri = new Uri("Views\\LoginWindow.xaml", UriKind.Relative);
                     }
@@ -152,7 +151,7 @@ namespace MileNo
 
             RalviTo.Utilities.LogHelper.AddLog(errorMessage);
 
-            MessageBox.Show(Properties.Resources.GenericErrorMsg);
+            MessageBox.Show(MileNo.Properties.Resources.GenericErrorMsg);
             // Marking it handled keeps the application running after the message.
             e.Handled = true;
         }

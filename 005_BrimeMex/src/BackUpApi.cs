@@ -649,7 +649,7 @@ namespace BrimeMex
             {
                 // The response body is never read on success; a 2xx reply always yields a success
                 // result with no payload.
-                request.GetResponse();
+                request.GetResponse().Close();
             }
             catch (WebException ex)
             {

@@ -220,7 +220,7 @@ namespace MileNoCom
             braneTia.ExternalConnectionControl control = (braneTia.ExternalConnectionControl)_connectionClass.mobjForm;
             if (control != null)
             {
-                braneTia.ExternalControlPanel panel = (braneTia.ExternalControlPanel)control.mobjControlPanel;
+                braneTia.clsControlPanel panel = (braneTia.clsControlPanel)control.mobjControlPanel;
                 if (panel != null)
                 {
                     //ConnectionManager interfaces with the COM component and forwards messages to the 
@@ -230,10 +230,10 @@ namespace MileNoCom
                     var door3 = panel.lblDoorLatch3;
                     var door4 = panel.lblDoorLatch4;
                     //Dispatch message to badgereader controls on the Access Manager Tab.
-                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(panel.lblDoorLatch1, 1));
-                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(panel.lblDoorLatch2, 2));
-                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(panel.lblDoorLatch3, 3));
-                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(panel.lblDoorLatch4, 4));
+                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(Convert.ToString(panel.lblDoorLatch1), 1));
+                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(Convert.ToString(panel.lblDoorLatch2), 2));
+                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(Convert.ToString(panel.lblDoorLatch3), 3));
+                    this.DispatchMessage(DoorStatusMessageRecieved, new DoorStatusMessageArgs(Convert.ToString(panel.lblDoorLatch4), 4));
                     //log messages for the Control Panel section on on the Access Manager tab.
                     this.DispatchMessage(ProgressMessageRecieved, new ProgressMessageArgs("Door Latch 4=" + door4));
                     this.DispatchMessage(ProgressMessageRecieved, new ProgressMessageArgs("Door Latch 3=" + door3));

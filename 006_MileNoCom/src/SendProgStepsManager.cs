@@ -152,7 +152,7 @@ namespace MileNoCom
                     // unchanged. intError is filled by the component but not checked here.
                     unitSendProgSteps.GenerateProgramStep(ConnectionString, UnitRID, UnitKey, 11, (short)Vec.ProgramSteps.EditWelcomeMessage, message, false, ref intError);
                     break;
-                case MessageTypes.Instructions:
+                case MessageTypes.Instruction:
                     unitSendProgSteps.GenerateProgramStep(ConnectionString, UnitRID, UnitKey, 11, (short)Vec.ProgramSteps.EditInstructionMessage, message, false, ref intError);
                     break;
             }

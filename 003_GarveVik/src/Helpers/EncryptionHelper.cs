@@ -10,7 +10,7 @@ namespace GarveVik.Helpers
         /// The entropy must be identical for Protect and Unprotect, so changing it makes previously
         /// stored values unreadable.
         /// </summary>
-        private static readonly byte[] _entropy = Encoding.ASCII.GetBytes("ENTROPY_PLACEHOLDER");
+        private static readonly byte[] _entropy = { 0, 0, 0, 0, 0 };
 
         public static string Protect(string str)
         {

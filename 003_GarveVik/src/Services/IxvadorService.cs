@@ -20,6 +20,8 @@ using Facility = GarveVik.Models.Facility;
 using FacilityManager = GarveVik.Models.FacilityManager;
 using TokenResult = GarveVik.Models.TokenResult;
 using UserInfo = GarveVik.Models.UserInfo;
+using TenantImage = BrimeMex.Models.TenantImage;
+using FacilityAddress = RalviTo.Model.FacilityAddress;
 
 namespace GarveVik.Services
 {
@@ -350,11 +352,11 @@ namespace GarveVik.Services
 					// A copy per iteration keeps each queued message showing its own count and not
 					// the final one.
 					int countScopedVar = i;
-					System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() => Messenger.Default.Send(new UploadProgress()
+					ReportProgress(new Action(() => Messenger.Default.Send(new UploadProgress()
 																	      {
 																	      CurrentUpload = countScopedVar,
 																	      TotalUploads = total
-																	      })), System.Windows.Threading.DispatcherPriority.ContextIdle, null);
+																	      })));
 					if (!string.IsNullOrEmpty(t.PicturePath))
 					{
 						FileInfo file = new FileInfo(t.PicturePath);
@@ -379,6 +381,15 @@ namespace GarveVik.Services
 			// The first entry in the returned list is taken as the backup just saved.
 			BackUpBlob newestBlob = result.Result.BackUps.ToList()[0].ToCoreBlob();
 			return newestBlob;
+		}
+
+		/// <summary>
+		/// Queues the progress message on the UI thread; kept out of SaveBackUp so that method also
+		/// runs where WPF is not installed, as long as there are no photos to upload.
+		/// </summary>
+		private static void ReportProgress(Action send)
+		{
+			System.Windows.Application.Current.Dispatcher.BeginInvoke(send, System.Windows.Threading.DispatcherPriority.ContextIdle, null);
 		}
 
 		/// <summary>
@@ -423,7 +434,7 @@ namespace GarveVik.Services
 					    };
 				_localData.SetSystemSetting(serviceSetting);
 				// Turning service mode off sets the mode to Online.
-				var mode = onOrOff ? Enums.SystemMode.ServiceMode : Enums.SystemMode.Online;
+				var mode = onOrOff ? Enums.SystemMode.Service : Enums.SystemMode.Online;
 				var mSetting = new SystemSetting()
 					    {
 						    Key = SystemModeKey,

@@ -7,7 +7,7 @@ using MileNo.ViewModels.Controls.Systems;
 namespace MileNo.Helpers
 {
     /// <summary>
-    /// A unit has one connector-less entry (NA, id 0) and two connectors with two device ids each:
+    /// A unit has one connector-less entry (MainKeypad, id 0) and two connectors with two device ids each:
     /// 1 and 2 on Connector1, 3 and 4 on Connector2.
     /// </summary>
     public static class DeviceHelpers
@@ -21,7 +21,7 @@ namespace MileNo.Helpers
         public static DeviceSlotsControlViewModel GetDeviceSlotsFromDeviceList(this IEnumerable<DeviceConfigurationViewModel> devices, string unitKey)
         {
             // Only the first device on each connector decides that connector's slot type; a
-            // connector with no device reads as NoDevice.
+            // connector with no device reads as None.
             var device1 = devices.FirstOrDefault(x => x.DeviceConnector == DeviceConnector.Connector1);
             var device2 = devices.FirstOrDefault(x => x.DeviceConnector == DeviceConnector.Connector2);
 
@@ -49,9 +49,9 @@ namespace MileNo.Helpers
             // requested slotConfig.
             var deviceHardwareConfig = devices.GetDeviceSlotsFromDeviceList(slotConfig.UnitKey);
 
-            // The NA entry always comes first in the result, and only the first one found is kept;
+            // The MainKeypad entry always comes first in the result, and only the first one found is kept;
             // if there is none, a blank one with id 0 is created.
-            var wiegand = devices.FirstOrDefault(x => x.DeviceConnector == DeviceConnector.NA);
+            var wiegand = devices.FirstOrDefault(x => x.DeviceConnector == DeviceConnector.MainKeypad);
             if (wiegand != null)
             {
                 fixedDevices.Add(wiegand);
@@ -62,7 +62,7 @@ namespace MileNo.Helpers
                 {
                     UnitKey = slotConfig.UnitKey,
                     DeviceId = 0,
-                    DeviceConnector = DeviceConnector.NA,
+                    DeviceConnector = DeviceConnector.MainKeypad,
                 });
             }
             // When the slot type is unchanged, every stored Connector1 device is kept as it is,
@@ -82,7 +82,7 @@ namespace MileNo.Helpers
                 fixedDevices.Add(GetDefaultDeviceConfiguration(2, DeviceConnector.Connector1, slotConfig.Connector1DeviceType, slotConfig.UnitKey));
             }
 
-            // Same rule for Connector2; the result order is NA entry, Connector1 devices, then
+            // Same rule for Connector2; the result order is MainKeypad entry, Connector1 devices, then
             // Connector2 devices.
             if (deviceHardwareConfig.Connector2DeviceType == slotConfig.Connector2DeviceType)
             {   //if The hardware config detector type for connector 2 is equal to the stored devices, then add them into the fixedDevices.
@@ -115,14 +115,14 @@ namespace MileNo.Helpers
             // The cast maps by numeric value, not by member name.
             var dt = (DeviceType)slotType;
             // Only an RF receiver starts active for the door, and antipassback always starts as
-            // NoApb.
+            // Disabled.
             var config = new DeviceConfigurationViewModel()
             {
                 UnitKey = unitKey,
                 DeviceId = id,
                 DeviceConnector = connector,
                 DeviceType = dt,
-                AntipassbackType = AntipassbackType.NoApb,
+                AntipassbackType = AntipassbackType.Disabled,
                 ActiveForDoor = dt == DeviceType.RfReceiver,
             };
             return config;
@@ -136,20 +136,20 @@ namespace MileNo.Helpers
         {
             if (device != null)
             {
-                // Keypad and any other type read as NoDevice, because a slot can hold only an RF
+                // Keypad and any other type read as None, because a slot can hold only an RF
                 // receiver or a Wiegand device.
                 switch (device.DeviceType)
                 {
                     case DeviceType.RfReceiver:
                         return CardSlotDeviceType.RfReceiver;
-                    case DeviceType.WiegandDevice:
-                        return CardSlotDeviceType.WiegandDevice;
+                    case DeviceType.CardReader:
+                        return CardSlotDeviceType.CardReader;
                     default:
                         break;
                 }
             }
 
-            return CardSlotDeviceType.NoDevice;
+            return CardSlotDeviceType.None;
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace MileNo.Helpers
                     return "Keypad";
                 case DeviceType.RfReceiver:
                     return "RF Receiver";
-                case DeviceType.WiegandDevice:
+                case DeviceType.CardReader:
                     return "Wiegand Device";
                 default:
                     return "No Device";
@@ -188,7 +188,7 @@ namespace MileNo.Helpers
                 case "Keypad":
                     return DeviceType.Keypad;
                 case "Wiegand Device":
-                    return DeviceType.WiegandDevice;
+                    return DeviceType.CardReader;
                 case "RF Receiver":
                     return DeviceType.RfReceiver;
                 default:
@@ -203,11 +203,11 @@ namespace MileNo.Helpers
         /// <returns></returns>
         public static DeviceConnector GetConnectorFromDeviceId(int? deviceID)
         {
-            // Null or ids outside 0 to 4 give NoConnector, which is distinct from NA for id 0.
+            // Null or ids outside 0 to 4 give NotSet, which is distinct from MainKeypad for id 0.
             switch (deviceID)
             {
                 case 0:
-                    return DeviceConnector.NA;
+                    return DeviceConnector.MainKeypad;
                 case 1:
                 case 2:
                     return DeviceConnector.Connector1;
@@ -215,7 +215,7 @@ namespace MileNo.Helpers
                 case 4:
                     return DeviceConnector.Connector2;
                 default:
-                    return DeviceConnector.NoConnector;
+                    return DeviceConnector.NotSet;
             }
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarveVik.Models;
 using GarveVik.Services.Interfaces;
 using MileNo.Enums;

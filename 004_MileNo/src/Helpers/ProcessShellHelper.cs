@@ -6,7 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Forms;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Win32;
 using GarveVik.Enums;
 using MileNo.Helpers;
@@ -98,7 +98,7 @@ namespace MileNo.Helpers
             var systemMode = Application.Current.Properties["SYSTEMMODE"];
             // A missing SYSTEMMODE property makes ToString throw here. Exceptions in DoWork are
             // handed to RunWorkerCompleted in e.Error rather than rethrown.
-            if(systemMode.ToString() == SystemMode.Local.ToString())
+            if(systemMode.ToString() == SystemMode.Offline.ToString())
             {
                 psi.Arguments = "From_MileNo_StandAlone.Net";
             }

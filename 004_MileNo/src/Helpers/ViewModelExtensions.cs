@@ -12,6 +12,7 @@ using RalviTo.Model;
 using RalviTo.Repo.Access;
 using RalviTo.Utilities;
 using System.Windows.Controls;
+using Facility = GarveVik.Models.Facility;
 
 namespace MileNo.Helpers
 {

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
 using System.Windows;
 using GarveVik.Models;
 using MileNo.ViewModels;

@@ -88,7 +88,7 @@ namespace MileNo.Messages
                     // The selected tab is checked when the queued work runs, not when this method
                     // is called. If the user has switched tabs in between, nothing is raised or
                     // sent. SelectedTab must not be null at that point.
-                    var mainWinVm = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MainWindowViewModel>();
+                    var mainWinVm = CommonServiceLocator.ServiceLocator.Current.GetInstance<MainWindowViewModel>();
                     var currTabType = mainWinVm.SelectedTab.GetType();
                     // The type must match exactly; a subclass of tabType does not count. Passing
                     // typeof(MainWindowViewModel) skips the tab check.

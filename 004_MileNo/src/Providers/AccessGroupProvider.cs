@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GarveVik.Data;
-using GarveVik.Model;
 using MileNo.ViewModels;
 using RalviTo.Model;
 using RalviTo.Repo.Access;
@@ -11,9 +9,7 @@ using MileNo.Messages;
 using RalviTo.Utilities;
 using MileNo.Enums;
 using MileNo.Helpers;
-using Xceed.Wpf.Toolkit;
 using GalaSoft.MvvmLight.Command;
-using MileNo.Commands;
 
 namespace MileNo.Providers
 {

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using GarveVik.Enums;
 using GarveVik.Helpers;
-using GarveVik.Models.DTO;
 using MileNo.Helpers;
 using MileNo.Messages;
 using MileNo.ViewModels;
@@ -351,7 +350,7 @@ namespace MileNo.Providers
                     };
 
                     // Readers start out active for the door; other module types keep the default.
-                    if (dvm.DeviceType == DeviceType.Reader)
+                    if (dvm.DeviceType == DeviceType.RfReceiver)
                     {
                         dvm.ActiveForDoor = true;
                     }
@@ -368,7 +367,7 @@ namespace MileNo.Providers
             using (var accessoryModuleRepo = new AccessoryModuleRepository(_connectionString))
             {
                 // only readers should store antipassback
-                var readers = devices.Where(x => x.DeviceType == DeviceType.Reader).ToList();
+                var readers = devices.Where(x => x.DeviceType == DeviceType.RfReceiver).ToList();
                 foreach (var reader in readers)
                 {
                     if (reader.DeviceId == 2 || reader.DeviceId == 4)
@@ -455,11 +454,11 @@ namespace MileNo.Providers
 
         private string GetAntiPassbackSettingsStringFromDevices(ObservableCollection<DeviceConfigurationViewModel> devices)
         {
-            var global = devices.Any(x => x.AntipassbackType == AntipassbackType.Global);
-            var timed = devices.Any(x => x.AntipassbackType == AntipassbackType.GlobalTimed || x.AntipassbackType == AntipassbackType.Timed);
+            var global = devices.Any(x => x.AntipassbackType == AntipassbackType.TrueEntrance || x.AntipassbackType == AntipassbackType.TrueExit);
+            var timed = devices.Any(x => x.AntipassbackType == AntipassbackType.Timed);
 
-            // Two-digit flag string: the first digit is 1 when any device is Global, the second is
-            // 1 when any device is GlobalTimed or Timed. A Global reader with a Timed reader gives
+            // Two-digit flag string: the first digit is 1 when any device is TrueEntrance or TrueExit, the
+            // second is 1 when any device is Timed. A TrueEntrance reader with a Timed reader gives
             // "11"; no antipassback on any device gives "00".
             var antipassbackTypeString = string.Format("{0}{1}", global ? 1 : 0, timed ? 1 : 0);
             return antipassbackTypeString;

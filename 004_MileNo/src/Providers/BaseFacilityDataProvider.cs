@@ -1,10 +1,8 @@
-using MileNo.Mvvm;
 using MileNoCom;
 using RalviTo.Model;
 using MileNo.Providers;
 using RalviTo.Repo.Access;
 using RalviTo.Utilities;
-using RalviTo.Services;
 using System.Windows;
 
 namespace MileNo.Providers

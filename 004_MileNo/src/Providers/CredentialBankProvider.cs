@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using MileNo.Mvvm;
 using RalviTo.Model;
 using MileNo.Providers;
 using RalviTo.Repo.Access;
@@ -16,7 +15,7 @@ namespace MileNo.Providers {
         public bool ValidateCred(ResidentCredentialViewModel cred) {
             // An unspecified type fails without touching the database and leaves the number's
             // error state as it was.
-            if (cred.CredentialType == ResidentCredentialViewModel.CredentialTypes.NOTSPECIFIED) return false;
+            if (cred.CredentialType == GarveVik.Enums.CredentialType.None) return false;
             // Both values go through Convert.ToInt32, so a null Number or RecordId becomes 0, and
             // non-numeric text throws rather than failing validation.
             bool numberValid = CheckPinNo(Convert.ToInt32(cred.Number), Convert.ToInt32(cred.RecordId), cred.UnitKey);

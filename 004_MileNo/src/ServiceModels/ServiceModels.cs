@@ -1,16 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization.Formatters.Binary;
-using MileNo.Controller;
-using MileNo.Data;
-using MileNo.Common;
 using RalviTo;
-using Omu.ValueInjecter;
 using MileNoCom;
 using System.IO.Compression;
 using System.Security.Cryptography;
 using System.Windows;
-using GarveVik.Extras.ValidationRules;
 
 
 namespace MileNo.ServiceModels

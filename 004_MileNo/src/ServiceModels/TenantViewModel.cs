@@ -6,12 +6,11 @@ using RalviTo.Utilities;
 using System.Reflection;
 using RalviTo.Model;
 using Microsoft.Win32;
-using GarveVik.Strings;
 using MileNo.ViewModels;
 using MileNo.Attributes;
 using GarveVik.Helpers;
 using MileNo.Providers;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using MileNo.Properties;
 
 namespace MileNo.ServiceModels

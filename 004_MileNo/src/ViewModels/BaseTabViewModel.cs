@@ -1,38 +1,21 @@
 using System.Windows;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
-using GarveVik.UX.MVVM;
-using GarveVik.UX.MVVM.Commands;
+using CommonServiceLocator;
 using MileNo.Messages;
 using System.Windows.Controls;
 using MileNo.Providers;
 using MileNoCom.Models;
-using RalviTo.DataLayer.Service;
-using RalviTo.Models.SqlCe.Code;
-using MileNo.ViewModels.FacilityDTO;
 using System.Collections.Generic;
 using System;
-using MileNo.Models;
-using MileNo.ViewModels.DirectoryDTO;
-using MileNo.Services;
-using MileNo.ViewModels.ImportModels;
-using MileNo.Views.Modals;
 using GalaSoft.MvvmLight.Ioc;
 using GarveVik.Services.Interfaces;
-using GarveVik.CrossCutting;
-using MileNo.ModelConversions.DTO;
 using GarveVik.Enums;
-using RalviTo.Helpers;
 using System.Linq;
 using BrimeMex.Models;
 using BrimeMex.Models.APIResults;
 using MileNo.ViewModels.Tabs;
-using MileNo.Services.Interfaces;
 using MileNo.ServiceModels;
-using RalviTo.Configuration;
-using GarveVik.Extensions;
-using MileNo.Repositories.Interfaces;
 
 namespace MileNo.ViewModels
 {
@@ -297,9 +280,6 @@ namespace MileNo.ViewModels
 
                 _errors = value;
                 RaisePropertyChanged("Errors");
-                // ErrorMsg is also notified, so anything bound to ErrorMsg refreshes whenever
-                // Errors changes.
-                RaisePropertyChanged("ErrorMsg");
             }
         }
 

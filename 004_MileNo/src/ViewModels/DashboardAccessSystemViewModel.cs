@@ -3,11 +3,8 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight.Command;
-using RalviTo.Models;
-using RalviTo.Services.AutoMapper;
 using MileNo.ViewModels.Tabs;
 using GarveVik.Services.Interfaces;
-using MileNo.Views.Modals;
 
 namespace MileNo.ViewModels
 {

@@ -16,7 +16,7 @@ using MileNo.Views.Dialogs;
 using RalviTo.Model;
 using RalviTo.Repo.Access;
 using Resources = MileNo.Properties.Resources;
-using ServiceLocator = Microsoft.Practices.ServiceLocation.ServiceLocator;
+using ServiceLocator = CommonServiceLocator.ServiceLocator;
 using RalviTo;
 using RalviTo.Utilities;
 

@@ -11,7 +11,6 @@ using MileNo.Views;
 using RalviTo.LocalData;
 using RalviTo.Model;
 using RalviTo.Utilities;
-using DataConflict = RalviTo.Enums.DataConflict;
 using SystemMode = GarveVik.Enums.SystemMode;
 
 namespace MileNo.ViewModels

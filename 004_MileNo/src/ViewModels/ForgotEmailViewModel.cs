@@ -189,8 +189,8 @@ namespace MileNo.ViewModels
 
         public void ShowLogin_Execute(Window window)
         {
-            //Set the system mode to normal
-            Application.Current.Properties["SYSTEMMODE"] = SystemMode.Normal;
+            //Set the system mode to online
+            Application.Current.Properties["SYSTEMMODE"] = SystemMode.Online;
 
             //Show the login window
             var loginWindow = new LoginWindow();
@@ -296,7 +296,7 @@ namespace MileNo.ViewModels
                 return;
             }
 
-            // On success the window goes back to login, which also sets the system mode to Normal.
+            // On success the window goes back to login, which also sets the system mode to Online.
             ShowLogin_Execute(window);
         }
 

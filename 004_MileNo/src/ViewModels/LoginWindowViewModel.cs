@@ -10,7 +10,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using GarveVik.Responses;
 using GarveVik.Services.Interfaces;
 using MileNo.Enums;
 using MileNo.Helpers;
@@ -564,7 +563,7 @@ namespace MileNo.ViewModels
                 //Set System setting to Online or Service Mode
                 var mode = SystemMode.Online;
                 if (ServiceMode)
-                    mode = SystemMode.ServiceMode;
+                    mode = SystemMode.Service;
                 // The mode is kept both in memory for this run and in the local database for later
                 // runs.
                 Application.Current.Properties["SYSTEMMODE"] = mode;

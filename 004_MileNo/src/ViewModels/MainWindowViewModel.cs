@@ -12,7 +12,7 @@ using System.Windows.Threading;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarveVik.Enums;
 using GarveVik.Models;
 using GarveVik.Services.Interfaces;
@@ -129,7 +129,7 @@ namespace MileNo.ViewModels
 
         private void SendOperationPerformed(SendOperationPerformedMessage message)
         {
-            if (message.SentType == SentDataType.ResidentsWithUpdatedFormat)
+            if (message.SentType == SentDataType.ProgramSteps)
             {
                 NeedToSendDataToSystem = false;
             }
@@ -761,6 +761,18 @@ namespace MileNo.ViewModels
 
         public RelayCommand FacilityChangedCommand { get; set; }
 
+        /// <summary>
+        /// The SelectedFacility setter does the work of a facility change.
+        /// </summary>
+        private void FacilityChangedCommand_Execute()
+        {
+        }
+
+        private bool FacilityChangedCommand_CanExecute()
+        {
+            return true;
+        }
+
         public bool CurrentUserIsInstaller
         {
             get
@@ -843,6 +855,7 @@ namespace MileNo.ViewModels
 
                     var session = ServiceLocator.Current.GetInstance<SessionValues>();
                     // from service mode to online mode
+                    GoOnline();
                     CurrentSystemMode = SystemMode.Online;
                     RefreshTabs();
                 }
@@ -859,7 +872,7 @@ namespace MileNo.ViewModels
                     catch (Exception)
                     {
                         ServiceMode = !ServiceMode;
-                        IxvadorService.SetFacilityServiceMode(session.Token, !ServiceMode,
+                        IxvadorService.SetFacilityServiceMode(session.Token, ServiceMode,
                             new Guid(dataContext.SelectedFacility.FacilityId));
                     }
                     Restart();

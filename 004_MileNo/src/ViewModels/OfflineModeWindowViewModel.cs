@@ -2,14 +2,12 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using MileNo.Views;
 using System.Windows;
-using GarveVik.Data.Repository;
 using System;
 using System.Windows.Input;
 using MileNo.Enums;
 using GarveVik.Helpers;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
-using MileNo.Events;
 using MileNo.Messages;
 using System.Windows.Forms;
 using System.Collections.ObjectModel;
@@ -111,13 +109,13 @@ namespace MileNo.ViewModels
           Message = "Stand-Alone Password and Re-enter Password are required.";
         else if (Password != ConfirmPassword)
           Message = "Stand-Alone Password and Re-enter Password must match.";
-        else if ((int)MileNo.Helpers.PasswordStrengthHelper.CheckStrength(Password) < 3)
+        else if ((int)MileNo.Helpers.PasswordStrengthHelper.CheckStrength(Password) < 4)
           Message = "Passwords must be at least 6 characters long, contain at least one number, an upper case character and a lower case character.";
         else
         {//set handshake to localdata
           using (var _LocalData = new LocalData(DatabaseHelper.LocalSqlLitePath()))
           {
-            _LocalData.SetSystemSetting(new SystemSetting { Key = "SYSTEMMODE", Value = SystemMode.Both.ToString() });
+            _LocalData.SetSystemSetting(new SystemSetting { Key = "SYSTEMMODE", Value = SystemMode.Offline.ToString() });
             _LocalData.SetSystemSetting(new SystemSetting { Key = "OfflinePasswordRequired", Value = IsRequired.ToString() });
 
             var offlinePassword = string.Empty;
@@ -131,7 +129,7 @@ namespace MileNo.ViewModels
             MileNo.Helpers.OAuth.SetOfflineSession(offlinePassword);
           }
 
-          Application.Current.Properties["SYSTEMMODE"] = SystemMode.Both;
+          Application.Current.Properties["SYSTEMMODE"] = SystemMode.Offline;
 
           Messenger.Default.Send<LoginMessage>(new LoginMessage("Successful"));
         }

@@ -1,15 +1,9 @@
-using GarveVik.Extensions;
 using GarveVik.Services.Interfaces;
-using GarveVik.UX.MVVM;
 using GalaSoft.MvvmLight.Command;
 using System.Windows;
-using MileNo.ModelConversions.API;
-using MileNo.Services.Interfaces;
 using BrimeMex.Models;
 using MileNo.Views;
-using RalviTo.Configuration;
 using System;
-using MileNo.DeviceReaders.Helpers;
 using MileNo.Properties;
 using MileNo.Enums;
 
@@ -438,7 +432,7 @@ namespace MileNo.ViewModels
         {
             // found that sometimes this is not getting reset
             // causes the main window to have the wrong system operation mode when this is set to the reset password window
-            Application.Current.Properties["SYSTEMMODE"] = GarveVik.Enums.SystemMode.Live;
+            Application.Current.Properties["SYSTEMMODE"] = GarveVik.Enums.SystemMode.Online;
 
             // The login mode is set on both the window and its view model, so the window opens in
             // login mode however it decides its mode.

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using MileNo.Messages;
@@ -32,7 +33,7 @@ namespace MileNo.ViewModels
         /// Every plain RaisePropertyChanged call goes through here, so by default it also sends the
         /// message.
         /// </summary>
-        protected override void RaisePropertyChanged(string propertyName)
+        public override void RaisePropertyChanged([CallerMemberName] string propertyName = null)
         {
             RaisePropertyChanged(propertyName,true);
         }

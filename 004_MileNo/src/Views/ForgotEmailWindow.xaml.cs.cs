@@ -1,8 +1,5 @@
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
-using GarveVik.Dal.Entity;
-using GarveVik.EntityAdapters;
-using MileNo.Enums;
 using MileNo.Messages;
 using MileNo.ViewModels;
 using MileNo.Properties;

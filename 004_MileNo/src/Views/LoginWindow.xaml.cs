@@ -9,7 +9,6 @@ using MileNo.Messages;
 using MileNo.Properties;
 using MileNo.ViewModels;
 using GalaSoft.MvvmLight.Messaging;
-using GarveVik.UI;
 using MileNo.Enums;
 
 namespace MileNo.Views

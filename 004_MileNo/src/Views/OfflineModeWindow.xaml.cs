@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
 using GalaSoft.MvvmLight.Messaging;
-using GarveVik.Dal.Entity;
-using GarveVik.EntityAdapters;
 using MileNo.Enums;
 using MileNo.Messages;
 using MileNo.ViewModels;

@@ -3,12 +3,16 @@ using System.Collections.Generic;
 using GarveVik.Models;
 using BrimeMex.Models;
 using BrimeMex.Models.APIResults;
+using Facility = GarveVik.Models.Facility;
+using FacilityManager = GarveVik.Models.FacilityManager;
+using TokenResult = GarveVik.Models.TokenResult;
+using UserInfo = GarveVik.Models.UserInfo;
 
 namespace GarveVik.Services.Interfaces {
   /// <summary>
   /// This interface defines all available facility methods common to single and multi tenant accounts.
   /// </summary>
-  public interface IIxvadorService {
+  public interface IIxvadorService : IDisposable {
     /// <summary>
     /// Pings the BackUp System web service
     /// </summary>

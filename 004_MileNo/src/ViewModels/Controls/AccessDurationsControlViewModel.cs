@@ -1,11 +1,9 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using GarveVik.Extensions;
-using GarveVik.ViewModels.Abstract;
 using MileNo.Messages;
 using MileNo.ViewModels.Dialogs;
 using MileNo.Views.Dialogs;

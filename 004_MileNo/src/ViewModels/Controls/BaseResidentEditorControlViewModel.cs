@@ -7,7 +7,6 @@ namespace MileNo.ViewModels.Controls
     using ServiceModels;
     using GarveVik.Helpers;
     using MileNo.Messages;
-    using MileNo.ViewModels.Popups;
 
     /// <summary>
     /// Editor state shared by resident screens: the current tenant, its two credentials and its
@@ -115,16 +114,16 @@ namespace MileNo.ViewModels.Controls
             {
                 if (this._currentTenant == null && this.CurrentFacility != null && this.CurrentFacility.SelectedAccessSystem != null && this.CurrentFacility.SelectedAccessSystem.AccessSystemName != "[no access systems]")
                 {
-                    // The initializer turns DoNotSendViewModelPropertyChanged on first and off
-                    // last, so setting the unit key and flags sends no change notices.
+                    // The initializer turns DoNotSendViewModelPropertyChanged on first and the line
+                    // after it turns it off, so setting the unit key and flags sends no change notices.
                     this._currentTenant = new TenantViewModel
                     {
                         DoNotSendViewModelPropertyChanged = true,
                         UnitKey = this.CurrentFacility.SelectedAccessSystem.Unitkey, 
                         ActiveTenant = "-1", 
-                        Modified = "1", 
-                        DoNotSendViewModelPropertyChanged = false
+                        Modified = "1"
                     };
+                    this._currentTenant.DoNotSendViewModelPropertyChanged = false;
                 }
 
                 return this._currentTenant;
@@ -262,7 +261,7 @@ namespace MileNo.ViewModels.Controls
         {
             get
             {
-                var mainViewModel = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MainWindowViewModel>();
+                var mainViewModel = CommonServiceLocator.ServiceLocator.Current.GetInstance<MainWindowViewModel>();
                 return mainViewModel.SelectedFacility;
             }
         }

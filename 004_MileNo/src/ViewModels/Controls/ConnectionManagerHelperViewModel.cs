@@ -4,12 +4,10 @@ using MileNoCom.Events;
 using System;
 using RalviTo.Utilities;
 using MileNoCom;
-using RalviTo.Models;
-using MileNo.Services;
 using MileNo.Views;
 using System.Linq;
 using GarveVik.Services.Interfaces;
-using RalviTo.Services.AutoMapper;
+using MileNo.Enums;
 
 namespace MileNo.ViewModels.Controls
 {

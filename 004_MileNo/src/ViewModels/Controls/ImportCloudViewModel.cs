@@ -11,7 +11,7 @@ namespace MileNo.ViewModels.Controls
     using GalaSoft.MvvmLight.Messaging;
     using Helpers;
     using Microsoft.Win32;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using GarveVik.Enums;
     using GarveVik.Helpers;
     using GarveVik.Models;
@@ -19,14 +19,11 @@ namespace MileNo.ViewModels.Controls
     using MileNo.Enums;
     using MileNo.Messages;
     using MileNo.Properties;
-    using MileNo.ViewModels.Popups;
     using MileNo.ViewModels.Tabs;
     using BrimeMex.Messages;
     using RalviTo.Utilities;
-    using Message = MileNo.Messages.Message;
     using MessageBox = System.Windows.Forms.MessageBox;
     using Application = System.Windows.Application;
-    using Models;
     
 
     /// <summary>

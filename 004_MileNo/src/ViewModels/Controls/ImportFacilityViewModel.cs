@@ -1,9 +1,8 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Win32;
 using GarveVik.Helpers;
 using GarveVik.Models;
 using GarveVik.Services.Interfaces;
-using MileNo.Models;
 using MileNo.Properties;
 using RalviTo.Utilities;
 
@@ -17,7 +16,6 @@ namespace MileNo.ViewModels.Controls
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
     using Helpers;
-    using Message = MileNo.Messages.Message;
     using MessageBox = System.Windows.MessageBox;
     using OpenFileDialog = Microsoft.Win32.OpenFileDialog;
 

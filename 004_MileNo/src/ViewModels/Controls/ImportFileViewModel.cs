@@ -8,7 +8,7 @@ namespace MileNo.ViewModels.Controls
     using System.Windows;
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using Microsoft.Win32;
     using GarveVik.Enums;
     using GarveVik.Models;

@@ -12,7 +12,7 @@ using MileNo.Views.Dialogs;
 using GalaSoft.MvvmLight.Messaging;
 using GarveVik.Models;
 using System.IO;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarveVik.Enums;
 using RalviTo.Utilities;
 using MileNo.Helpers;
@@ -222,7 +222,7 @@ namespace MileNo.ViewModels.Controls
                 if (_selectedFacility != value)
                 {
                     _selectedFacility = value;
-                    RaisePropertyChanged("SelectedFacilityFVM");
+                    RaisePropertyChanged("SelectedFacilityFvm");
                     RaisePropertyChanged("SelectedFacilityFvm.Phone.PhoneNumber");
                     RaisePropertyChanged("SelectedFacilityFvm.Address");
                     // Editing is turned off for the "[no properties]" entry that stands in when no
@@ -281,7 +281,7 @@ namespace MileNo.ViewModels.Controls
                     return;
                 _displayFacility = value;
                 RaisePropertyChanged(() => DisplayFacilityFvm);
-                RaisePropertyChanged("DisplayFacilityFVM");
+                RaisePropertyChanged("DisplayFacilityFvm");
             }
         }
 
@@ -395,7 +395,7 @@ namespace MileNo.ViewModels.Controls
             {
                 SelectedFacilityFvm.SaveErrors = Properties.Resources.GenericSaveError;
                 Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide));
-                RaisePropertyChanged("DisplayFacilityFVM");
+                RaisePropertyChanged("DisplayFacilityFvm");
                 return;
             }
 
@@ -420,7 +420,7 @@ namespace MileNo.ViewModels.Controls
                 {
                     SelectedFacilityFvm.SaveErrors = "Property Name must be unique.";
                     Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide)); //end overlay if we fail.
-                    RaisePropertyChanged("DisplayFacilityFVM");
+                    RaisePropertyChanged("DisplayFacilityFvm");
                     return;
                 }
                 var newFacility = IxvadorService.AddNewFacility(facility, Token, DatabaseHelper.TemplateDatabasePath(), IsOfflineMode);
@@ -449,7 +449,7 @@ namespace MileNo.ViewModels.Controls
                 {
                     SelectedFacilityFvm.SaveErrors = "Property Name must be unique.";
                     Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide)); //end overlay if we fail.
-                    RaisePropertyChanged("DisplayFacilityFVM");
+                    RaisePropertyChanged("DisplayFacilityFvm");
                     return;
                 }
                 IxvadorService.UpdateFacility(facility, Token, IsOfflineMode);

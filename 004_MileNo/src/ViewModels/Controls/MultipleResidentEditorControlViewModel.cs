@@ -5,19 +5,13 @@ using MileNo.ServiceModels;
 using MileNo.Providers;
 using MileNo.Attributes;
 using System.Windows.Controls;
-using GarveVik.Extensions;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using MileNo.Models;
-using GarveVik.Entities;
 using GarveVik.Enums;
-using GarveVik.Data.Repository;
 using System.Collections;
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
-using Xceed.Wpf.Toolkit;
 using System.Resources;
-using GarveVik.Utilities;
 using RalviTo.Model;
 using System.Windows.Forms;
 using GarveVik.Helpers;
@@ -56,8 +50,8 @@ namespace MileNo.ViewModels.Controls
         return  ValidateCheck() &&
                 CurrentTenant.ValidateCheck() &&
                 DataEntered &&
-                (Credential1.CredentialType == ResidentCredentialType.None || Credential1.ValidateCheck()) &&
-                (Credential2.CredentialType == ResidentCredentialType.None || Credential2.ValidateCheck());
+                (Credential1.CredentialType == CredentialType.None || Credential1.ValidateCheck()) &&
+                (Credential2.CredentialType == CredentialType.None || Credential2.ValidateCheck());
       }
     }
 
@@ -184,10 +178,10 @@ namespace MileNo.ViewModels.Controls
     private string CheckCredNumRange(ResidentCredentialViewModel cred, int numToAdd, string unitKey)
     {
         string return_msg = string.Empty;
-        int credMinInt = Convert.ToInt16(cred.Number);
+        int credMinInt = Convert.ToInt32(cred.Number);
         int credMaxInt = credMinInt + numToAdd;
 
-        if (_credProvider.CheckCredNumRange(credMinInt, credMaxInt, unitKey)) 
+        if (_credProvider.CheckCredNumRange(credMaxInt, credMinInt, unitKey)) 
         {
             return_msg = Properties.Resources.CredNumOverlap.Replace("##MIN##", credMinInt.ToString())
                                                          .Replace("##MAX##", credMaxInt.ToString());
@@ -215,7 +209,7 @@ namespace MileNo.ViewModels.Controls
         };
 
         string msg1 = CheckCredNumRange(Credential1, credMinInt, accSystem.Unitkey);
-        if (Credential1.CredentialType != ResidentCredentialType.None && !string.IsNullOrEmpty(msg1))
+        if (Credential1.CredentialType != CredentialType.None && !string.IsNullOrEmpty(msg1))
         {
             var errors = new List<string>() { msg1 };
             Errors.Add("BulkAddMax", errors);
@@ -223,7 +217,7 @@ namespace MileNo.ViewModels.Controls
         }
 
         string msg2 = CheckCredNumRange(Credential2, credMinInt, accSystem.Unitkey);
-        if (Credential2.CredentialType != ResidentCredentialType.None && !string.IsNullOrEmpty(msg2))
+        if (Credential2.CredentialType != CredentialType.None && !string.IsNullOrEmpty(msg2))
         {
             var errors = new List<string>() { msg2 };
             Errors.Add("BulkAddMax", errors);
@@ -231,7 +225,7 @@ namespace MileNo.ViewModels.Controls
         }
 
         //add overlap check if credentials both set
-        if (Credential1.CredentialType != ResidentCredentialType.None && Credential2.CredentialType != ResidentCredentialType.None)
+        if (Credential1.CredentialType != CredentialType.None && Credential2.CredentialType != CredentialType.None)
         {
             int cred1Min = Convert.ToInt16(Credential1.Number);
             int cred1Max = cred1Min + credMinInt;
@@ -280,7 +274,7 @@ namespace MileNo.ViewModels.Controls
 
       private bool TrySaveCredential(ResidentCredentialViewModel credential, int tenantIndex, Action<string> saveCredentialAction)
       {
-          if (credential.CredentialType != ResidentCredentialType.None)
+          if (credential.CredentialType != CredentialType.None)
           {
               ResidentCredentialViewModel newCredential = new ResidentCredentialViewModel();
               newCredential.InjectFrom(credential);

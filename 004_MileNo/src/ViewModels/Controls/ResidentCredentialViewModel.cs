@@ -2,7 +2,6 @@ using System;
 using GarveVik.Enums;
 using MileNo.Attributes;
 using MileNo.Properties;
-using RalviTo.Models;
 using RalviTo.Model;
 using RalviTo.Utilities;
 using System.Collections.Generic;
@@ -188,13 +187,13 @@ namespace MileNo.ViewModels.Controls
 
         private void ValidateFacilityCode(int value)
         {
-            if (CredentialType == CredentialType._30All)
+            if (CredentialType == CredentialType.Vellalia30BitCard)
             {
                 var validFCMsg = Resources.FacilityCodeError.Replace("##MIN##", min30fc.ToString());
                 validFCMsg = validFCMsg.Replace("##MAX##", max30fc.ToString());
                 IsBetween(value, "FacilityCode", validFCMsg, min30fc, max30fc);
             }
-            else if (CredentialType == CredentialType._26)
+            else if (CredentialType == CredentialType.Standard26BitCard)
             {
                 var validFCMsg = Resources.FacilityCodeError.Replace("##MIN##", min26fc.ToString());
                 validFCMsg = validFCMsg.Replace("##MAX##", max26fc.ToString());

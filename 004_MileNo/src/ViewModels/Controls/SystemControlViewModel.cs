@@ -5,7 +5,7 @@ using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight;
 using System.Windows;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using MileNo.Enums;
 using RalviTo.Model;
 using System.IO.Packaging;
@@ -23,7 +23,7 @@ namespace MileNo.ViewModels.Controls
         {
             get {
                 var mainView = ServiceLocator.Current.GetInstance<MainWindowViewModel>();
-                var ss = ServiceLocator.Current.GetInstance<MileNo.ServiceModels.SessionValues>();
+                var ss = ServiceLocator.Current.GetInstance<MileNo.SessionValues>();
 
                 // Only installers may edit. Editing is allowed for an existing unit, or when the
                 // selected facility has a real access system rather than the "[no access systems]"

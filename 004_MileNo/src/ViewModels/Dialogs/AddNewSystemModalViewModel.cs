@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Media;
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarveVik.Helpers;
 using MileNo.Providers;
 using MileNo.Properties;
@@ -145,7 +145,7 @@ namespace MileNo.ViewModels.Dialogs
             if (!string.IsNullOrEmpty(unitKey))
             {
                 using (var unitManager = new UnitCOMManager(connStr))
-                    unitManager.GenerateUnitProgramSteps(unitKey, ProgramStepsMode.GenerateNewAndDiffs);
+                    unitManager.GenerateUnitProgramSteps(unitKey, ProgramStepsMode.NewUnit);
             }
 
             SavedUnitKey = unitKey;

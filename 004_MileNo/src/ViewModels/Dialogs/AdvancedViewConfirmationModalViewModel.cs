@@ -1,7 +1,7 @@
 using System.Windows;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using RalviTo.LocalData;
 using RalviTo.Utilities;
 

@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Command;
 using System;
 using System.Windows;
 
-using GarveVik.Views.Dialogs;
 using GarveVik.Enums;
 
 namespace MileNo.ViewModels.Dialogs
@@ -98,20 +97,20 @@ namespace MileNo.ViewModels.Dialogs
         }
 
         /// <summary>
-        /// Clears the inputs so a reused instance starts empty, with Unknown meaning no type
+        /// Clears the inputs so a reused instance starts empty, with None meaning no type
         /// chosen.
         /// </summary>
         public void Init()
         {
             StartNumber = null;
             EndNumber = null;
-            CredentialType = CredentialType.Unknown;
+            CredentialType = CredentialType.None;
         }
 
         private void DeleteCommand_Execute(Window window)
         {
             // Each failed check overwrites SavingErrors, so only the last failing check's message
-            // is shown. For example, a missing start number with Unknown type shows only the
+            // is shown. For example, a missing start number with None type shows only the
             // credential type message.
             SavingErrors = String.Empty;
 
@@ -132,7 +131,7 @@ namespace MileNo.ViewModels.Dialogs
                 SavingErrors = "Start Number cannot be greater than End Number";
             }
 
-            if (CredentialType == CredentialType.Unknown)
+            if (CredentialType == CredentialType.None)
             {
                 SavingErrors = "Credential Type is required";
             }

@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Command;
 using System;
 using System.Windows;
 
-using GarveVik.Views.Dialogs;
 using GarveVik.Enums;
 
 namespace MileNo.ViewModels.Dialogs
@@ -22,7 +21,7 @@ namespace MileNo.ViewModels.Dialogs
 
                 _showDeleteConfirmation2 = value;
                 RaisePropertyChanged("ShowDeleteConfirmation2");
-                RaisePropertyChanged("RemoveIsChecked");
+                RaisePropertyChanged("Delete2IsChecked");
             }
         }
 

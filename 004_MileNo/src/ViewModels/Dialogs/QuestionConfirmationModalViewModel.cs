@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Command;
 using System;
 using System.Windows;
 
-using GarveVik.Views.Dialogs;
 using GarveVik.Enums;
 
 namespace MileNo.ViewModels.Dialogs

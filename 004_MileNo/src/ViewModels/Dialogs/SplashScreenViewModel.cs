@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using RalviTo.LocalData;
 using RalviTo.Utilities;
 

@@ -79,9 +79,9 @@ namespace MileNo.ViewModels.Reports
                         Operator = o.Operator
                     }));
 
-                    var field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
+                    var @field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
 
-                    _f1 = field;
+                    _f1 = @field;
 
                     RaisePropertyChanged("SelectedFilterField1");
                 }
@@ -113,9 +113,9 @@ namespace MileNo.ViewModels.Reports
                         Operator = o.Operator
                     }));
 
-                    var field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
+                    var @field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
 
-                    _f2 = field;
+                    _f2 = @field;
 
                     RaisePropertyChanged("SelectedFilterField2");
                 }
@@ -146,9 +146,9 @@ namespace MileNo.ViewModels.Reports
                         Operator = o.Operator
                     }));
 
-                    var field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
+                    var @field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
 
-                    _f3 = field;
+                    _f3 = @field;
 
                     RaisePropertyChanged("SelectedFilterField3");
                 }
@@ -179,9 +179,9 @@ namespace MileNo.ViewModels.Reports
                         Operator = o.Operator
                     }));
 
-                    var field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
+                    var @field = new ReportFilterField(value.FilterText, value.SqlField, value.ParameterName, operators, value.ControlType);
 
-                    _f4 = field;
+                    _f4 = @field;
 
                     RaisePropertyChanged("SelectedFilterField4");
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Win32;
 using GarveVik.Enums;
 using GarveVik.Helpers;
@@ -66,7 +66,7 @@ namespace MileNo.ViewModels.Reports
 
             var fileContent = GenerateCsvFromDataGridItems(headerData, rowData);
 
-            ShowSaveFileDialogAndSaveContent(fileContent, fileName, SaveFileType.CommaSeperatedValues);
+            ShowSaveFileDialogAndSaveContent(fileContent, fileName, SaveFileType.Csv);
         }
 
         protected string GenerateCsvFromDataGridItems(IEnumerable<string> headerData, IEnumerable<List<object>> rowData)

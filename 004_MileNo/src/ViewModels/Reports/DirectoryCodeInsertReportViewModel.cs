@@ -222,7 +222,7 @@ namespace MileNo.ViewModels.Reports
                     }
                     // TextBlockLines gets a blank line between entries, while FormatedText gets
                     // the bare line.
-                    TextBlockLines.Add(new TextBlockLine(line + "\r\n\r\n"));
+                    TextBlockLines.Add(new TextBlockLine(line + "\r\n\r\n", false));
                     FormatedText.Add(new Run(line));
                 }
 

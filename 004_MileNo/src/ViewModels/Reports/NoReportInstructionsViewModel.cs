@@ -1,12 +1,7 @@
 using RalviTo.Utilities;
 using MileNoCom.Models;
-using RalviTo.Configuration;
-using MileNo.ViewModels.FacilityDTO;
 using GalaSoft.MvvmLight.Command;
 using System.Windows;
-using GarveVik.CrossCutting;
-using RalviTo.Models.SqlCe.Code;
-using RalviTo.DataLayer.Service;
 using MileNo.ViewModels;
 using MileNo.ViewModels.Reports;
 using MileNo.Providers;

@@ -1,4 +1,3 @@
-using MileNo.Services.SystemServices;
 
 namespace MileNo.ViewModels.Reports
 {

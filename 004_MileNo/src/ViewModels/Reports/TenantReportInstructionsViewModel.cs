@@ -3,10 +3,8 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight.Command;
-using MileNo.Enums;
 using MileNo.Properties;
 using MileNo.Providers;
-using MileNo.ViewModels.Locks;
 using RalviTo.Model;
 using RalviTo.Utilities;
 

@@ -75,7 +75,7 @@ namespace MileNo.ViewModels.Reports
 		public override void ExportDoc()
 		{
 			string reportString = _strReportLines.ToString();
-			ShowSaveFileDialogAndSaveContent(reportString, "UnitReport.txt", SaveFileType.OpenSuffix);
+			ShowSaveFileDialogAndSaveContent(reportString, "UnitReport.txt", SaveFileType.Text);
 		}
 
 		#endregion BackupAndPrintViewModel Members

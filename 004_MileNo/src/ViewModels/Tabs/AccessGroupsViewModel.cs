@@ -10,15 +10,13 @@ namespace MileNo.ViewModels.Tabs
     using System.Linq;
     using System.Windows;
 
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     using Omu.ValueInjecter;
 
     using MileNo.Enums;
     using MileNo.Messages;
-    using MileNo.Mvvm;
     using MileNo.Providers;
-    using MileNo.Utilities;
     using MileNo.Views.Dialogs;
     using MileNo.ViewModels.Controls;
     using MileNo.ViewModels.Dialogs;

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Linq;
-using Microsoft.Practices.ServiceLocation;
-using MileNo.ViewModels.Component;
+using CommonServiceLocator;
 using RalviTo.Model;
 using RalviTo.Repo.Access;
 

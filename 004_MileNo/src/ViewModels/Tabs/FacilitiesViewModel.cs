@@ -3,7 +3,7 @@ namespace MileNo.ViewModels.Tabs
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
 
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     using System;
     using System.Collections.Generic;
@@ -224,14 +224,14 @@ namespace MileNo.ViewModels.Tabs
 
         /// <summary>
         /// Reads SYSTEMMODE from application properties on each get. It must be set and hold a
-        /// SystemMode, or the cast throws. Hidden only in Hub mode.
+        /// SystemMode, or the cast throws. Hidden only in Offline mode.
         /// </summary>
         public bool ShowCloudImport
         {
             get
             {
                 var mode = (SystemMode)Application.Current.Properties["SYSTEMMODE"];
-                return mode != SystemMode.Hub;
+                return mode != SystemMode.Offline;
             }
         }
 

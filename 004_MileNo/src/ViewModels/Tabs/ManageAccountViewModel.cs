@@ -9,7 +9,7 @@ namespace MileNo.ViewModels.Tabs
 	using GalaSoft.MvvmLight.Messaging;
 	using Helpers;
 	using Messages;
-	using Microsoft.Practices.ServiceLocation;
+	using CommonServiceLocator;
 	using Properties;
 	using GarveVik;
 	using GarveVik.Enums;
@@ -110,7 +110,7 @@ namespace MileNo.ViewModels.Tabs
 
 		public bool IsOfflineMode
 		{
-			get { return SystemMode == SystemMode.OFFLINE; }
+			get { return SystemMode == SystemMode.Offline; }
 		}
 
 		private SystemMode SystemMode
@@ -303,7 +303,7 @@ namespace MileNo.ViewModels.Tabs
 			{
 				Errors = "Password and Confirm Password must match exactly.";
 			}
-			if (!validateOffline && PasswordStrengthHelper.CheckStrength(Password) < PasswordStrength.Average)
+			if (!validateOffline && PasswordStrengthHelper.CheckStrength(Password) < Enums.PasswordScore.Strong)
 			{
 				Errors = "Passwords must be at least 6 characters long, contain at least one number, an upper case character and a lower case character.";
 			}

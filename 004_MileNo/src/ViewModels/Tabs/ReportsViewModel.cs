@@ -8,7 +8,6 @@ using System.Windows.Xps.Packaging;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using GarveVik.DAL;
 using MileNo.Enums;
 using MileNo.Messages;
 using MileNo.Properties;

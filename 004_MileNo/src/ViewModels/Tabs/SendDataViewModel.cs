@@ -2,7 +2,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -11,7 +11,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Threading;
 using GarveVik.Enums;
-using GarveVik.Services.Implementation;
 using GarveVik.Services.Interfaces;
 using MileNo.ViewModels.Controls;
 using GarveVik.Helpers;
@@ -275,7 +274,7 @@ namespace MileNo.ViewModels.Tabs
             ShowCancelButton = false;
 
             var systemMode = Application.Current.Properties["SYSTEMMODE"];
-            ShowBackupCheckbox = systemMode.ToString() == SystemMode.XSNetOrHub.ToString();
+            ShowBackupCheckbox = systemMode.ToString() == SystemMode.Online.ToString();
 
             // The CancelLoading registration is guarded so repeated activation does not subscribe
             // twice; Deactivate clears it.
@@ -421,7 +420,7 @@ namespace MileNo.ViewModels.Tabs
                 CancelTransferModalCommand.RaiseCanExecuteChanged();
 
                 IsEnabled = !value;
-                Messenger.Default.Send<ToggleLoadingOverlay>(new ToggleLoadingOverlay(value ? ToggleOverlay.ShowOverlay : ToggleOverlay.HideOverlay, value));
+                Messenger.Default.Send<ToggleLoadingOverlay>(new ToggleLoadingOverlay(value ? ToggleOverlay.Show : ToggleOverlay.Hide, value));
             }
         }
 
@@ -677,7 +676,7 @@ namespace MileNo.ViewModels.Tabs
 
                     // The backup runs on a worker, and its completion handler then calls
                     // SendToDevice. Otherwise the device transfer starts at once.
-                    if (PerformBackupIsChecked && systemMode == SystemMode.XSNetOrHub)
+                    if (PerformBackupIsChecked && systemMode == SystemMode.Online)
                     {
                         DoBackup();
                     }

@@ -5,11 +5,10 @@ using GalaSoft.MvvmLight.Command;
 using MileNo.ViewModels.Controls;
 using MileNoCom;
 using System.Collections.ObjectModel;
-using MileNoCom.CommunicationProviders;
 using RalviTo;
 using RalviTo.Repo.Access;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Windows;
 using MileNo.Helpers;
 using MileNo.ViewModels.Dialogs;
@@ -158,7 +157,12 @@ namespace MileNo.ViewModels.Tabs
                 if (AutoUnlockAccessTiming.SelectedAccessDuration.ScheduleName != "<none>" && !string.IsNullOrEmpty(AutoUnlockAccessTiming.SelectedAccessDuration.RID))
                 {
                     viewModel.AccessDuration = AutoUnlockAccessTiming.SelectedAccessDuration;
-                    viewModel.Save();
+                    var errors = viewModel.Save().ToList();
+                    if (errors.Any())
+                    {
+                        MessageBox.Show(string.Join("\n", errors));
+                        return;
+                    }
                     // ScheduleId is held as a string; Convert.ToInt32 throws if it is not numeric.
                     unlockScheduleId = Convert.ToInt32(AutoUnlockAccessTiming.SelectedAccessDuration.ScheduleId);
                 }

@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Data;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarveVik.Enums;
 using MileNo.Enums;
 using MileNo.Helpers;
@@ -490,7 +490,7 @@ namespace MileNo.ViewModels.Tabs
                 // the timed duration on or off for all.
                 if (e.PropertyName == "AntipassbackType")
                 {
-                    Antipassback.TimedDurationIsEnabled = Devices.Any(d => d.AntipassbackType == AntipassbackType.TimedAntipassback);
+                    Antipassback.TimedDurationIsEnabled = Devices.Any(d => d.AntipassbackType == AntipassbackType.Timed);
                 }
             }
         }
@@ -534,8 +534,8 @@ namespace MileNo.ViewModels.Tabs
                 if (add == AddRemove.Add)
                 {
                     // Timed duration stays enabled while any device, shown or not, uses
-                    // TimedAntipassback.
-                    Antipassback.TimedDurationIsEnabled = Devices.Any(d => d.AntipassbackType == AntipassbackType.TimedAntipassback);
+                    // Timed antipassback.
+                    Antipassback.TimedDurationIsEnabled = Devices.Any(d => d.AntipassbackType == AntipassbackType.Timed);
                     FilteredDevices.Filter += FilterDevice;
                 }
                 else
@@ -654,7 +654,7 @@ namespace MileNo.ViewModels.Tabs
                             // they are built from the saved data.
                             if (!SaveError)
                             {
-                                unitManager.GenerateUnitProgramSteps(SelectedSystemControl.UnitKey, ProgramStepsMode.Add);
+                                unitManager.GenerateUnitProgramSteps(SelectedSystemControl.UnitKey, ProgramStepsMode.UpdatedUnit);
                                 progStepManager.GenerateAccessoryModuleProgramSteps();
                                 progStepManager.GenerateAlarmProgramSteps();
                                 progStepManager.GenerateRelayProgramSteps();
@@ -753,12 +753,12 @@ namespace MileNo.ViewModels.Tabs
                 return false;
             }
 
-            if ((device.DeviceType == DeviceType.ExtendedConverter) && (device.DeviceId == 2 || device.DeviceId == 4))
+            if ((device.DeviceType == DeviceType.RfReceiver) && (device.DeviceId == 2 || device.DeviceId == 4))
             {
                 return false;
             }
 
-            if (device.DeviceType == DeviceType.Reader)
+            if (device.DeviceType == DeviceType.CardReader)
             {
                 return false;
             }

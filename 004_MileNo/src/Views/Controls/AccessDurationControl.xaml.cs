@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using MileNo.ViewModels.Component;
-using System.Windows.Controls.DataVisualization.Charting;
 
 namespace MileNo.Views.Controls
 {

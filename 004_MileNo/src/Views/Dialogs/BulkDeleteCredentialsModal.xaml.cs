@@ -1,6 +1,5 @@
 using System.Windows;
 
-using AvalonControlsLibrary.Behaviors;
 
 namespace MileNo.Views.Dialogs
 {

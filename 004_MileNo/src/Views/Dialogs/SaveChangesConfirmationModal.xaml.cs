@@ -1,5 +1,4 @@
 using System.Windows;
-using MileNo.Enums;
 
 namespace MileNo.Views.Dialogs
 {

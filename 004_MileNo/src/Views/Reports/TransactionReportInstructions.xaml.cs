@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using MileNo.Enums;
 using MileNo.Helpers;
 using MileNo.ViewModels.Reports;
 

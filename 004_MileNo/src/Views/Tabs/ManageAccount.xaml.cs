@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Diagnostics;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarveVik.Enums;
 using MileNo.Messages;
 using MileNo.ViewModels;
@@ -100,7 +100,7 @@ namespace MileNo.Views.Tabs
             // Needs the SYSTEMMODE property that App sets at startup. There it is stored as an
             // enum, so it is turned into a string and parsed back.
             var currMode = (SystemMode)System.Enum.Parse(typeof(SystemMode), Application.Current.Properties["SYSTEMMODE"].ToString());
-            var changeModeTo = (currMode == SystemMode.StandAlone) ? "Stand-Alone" : "Cloud";
+            var changeModeTo = (currMode == SystemMode.Online) ? "Stand-Alone" : "Cloud";
 
             var msg = String.Format("Are you sure you'd like to change to a {0} System?  If you select yes, you will create an account on the new system next.  Once you create this account, you can configure and/or import into your new account.  If you cancel this account creation, no changes will be made.", changeModeTo);
             var result = MessageBox.Show(msg, String.Format("Change to {0} System?", changeModeTo), MessageBoxButton.YesNo, MessageBoxImage.Warning);

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using GalaSoft.MvvmLight.Messaging;
-using GarveVik.Animations;
 using MileNo.Messages;
 using MileNo.ViewModels.Tabs;
 using MileNo.Views.Controls;

@@ -1,11 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using GarveVik.Helpers;
-using GarveVik.Logic.Devices;
 using MileNo.ViewModels.Tabs;
 using MileNo.Views.Controls;
-using RalviTo.Models;
-using IxvadorKeyValuePair = GarveVik.Helpers.KeyValuePair;
 
 namespace MileNo.Views.Tabs
 {

@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
+using System.Linq;
 using System.Reflection;
 using GalaSoft.MvvmLight.Messaging;
 using RalviTo.LocalData.Messages;
+using RalviTo.Model;
 
 namespace RalviTo.Repo.Access
 {
@@ -81,9 +83,9 @@ namespace RalviTo.Repo.Access
             return 1;
         }
 
-        public string SelectSingleItem(string sql, bool transactional = false)
+        public string SelectSingleItem(string sql, bool transaction = false)
         {
-            var dataResult = transactional ? ExecuteTransactionalSelect(sql) : ExecuteSelect(sql);
+            var dataResult = transaction ? ExecuteTransactionalSelect(sql) : ExecuteSelect(sql);
             if (dataResult.Rows.Count > 0)
             {
                 return dataResult.Rows[0][0].ToString();
@@ -179,6 +181,23 @@ namespace RalviTo.Repo.Access
             {
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// Appends a report's where clause, if it has one, to SQL that ends in a WHERE on the unit
+        /// key; the key is bound first, then the clause's parameters in order.
+        /// </summary>
+        protected DataTable ExecuteSelectWithWhereClause(string sql, string unitKey, ParamWithWhereClause where)
+        {
+            var names = new List<string> { "@unitKeyVar" };
+            var values = new List<string> { unitKey };
+            if (where != null && !string.IsNullOrEmpty(where.WhereClause))
+            {
+                sql += " AND (" + where.WhereClause + ")";
+                names.AddRange(where.ParamWithValue.Select(p => p.ParameterName));
+                values.AddRange(where.ParamWithValue.Select(p => p.ParameterValue));
+            }
+            return ExecuteSelectWithParmeters(sql, names.ToArray(), values.ToArray());
         }
 
         protected int ExecuteNonQueryWithParameters(string sql, params object[] values)

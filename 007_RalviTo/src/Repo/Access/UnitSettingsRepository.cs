@@ -59,7 +59,7 @@ namespace RalviTo.Repo.Access
         {
             return SelectSingleItem(SELECT_MAX_LINKID, new object[] { unitKey }).ToValueOrDefault<int>();
         }
-        public IEnumerable<UnitSetting> GetUnitSettings()
+        public ICollection<UnitSetting> GetUnitSettings()
         {
             return GetCollection(SELECT_UNIT_SETTINGS);
         }

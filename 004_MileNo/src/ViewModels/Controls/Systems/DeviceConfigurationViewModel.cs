@@ -1,6 +1,5 @@
 using System;
 using GarveVik.Enums;
-using MileNo.Windows;
 using RalviTo.Model;
 
 namespace MileNo.ViewModels.Controls.Systems
@@ -117,7 +116,7 @@ namespace MileNo.ViewModels.Controls.Systems
 		/// </summary>
 		public bool IsEditable
 		{
-			get { return DeviceType != DeviceType.Relay && !Door1MainOveride; }
+			get { return DeviceType != DeviceType.RfReceiver && !Door1MainOveride; }
 		}
 
 		public bool Door1MainOveride
@@ -141,7 +140,7 @@ namespace MileNo.ViewModels.Controls.Systems
 		{
 			get
 			{
-				if (DeviceType == DeviceType.Relay)
+				if (DeviceType == DeviceType.RfReceiver)
 				{
 					return "RF Receiver";
 				}

@@ -9,7 +9,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using GarveVik.Enums;
 using MileNo.Messages;
-using MileNo.Windows;
 using RalviTo.Model;
 
 namespace MileNo.ViewModels.Controls.Systems
@@ -286,7 +285,7 @@ namespace MileNo.ViewModels.Controls.Systems
 				var cloned = (DeviceConfigurationViewModel)device.Clone();
 
 				// Relays and devices with no id keep the ActiveForDoor value of the source.
-				if (cloned.DeviceId != null && cloned.DeviceType != DeviceType.Relay)
+				if (cloned.DeviceId != null && cloned.DeviceType != DeviceType.RfReceiver)
 				{
 					cloned.ActiveForDoor = SelectedDeviceIds.Contains(cloned.DeviceId.Value);
 					cloned.Door1MainOveride = (device.DeviceId == 0 && DoorId == 1);
@@ -343,7 +342,7 @@ namespace MileNo.ViewModels.Controls.Systems
 				Modified = Modified,
 				UnlockScheduleId = autoUnlockId,
 				ScheduleId = Convert.ToInt32(DoorAccessTiming.SelectedAccessDuration.ScheduleId),
-				AccModuleNames = string.Join(",", Devices.Where(x => x.DeviceType != DeviceType.None &&  x.ActiveForDoor).Select(x => x.DeviceId.ToString()).ToArray())
+				AccModuleNames = string.Join(",", Devices.Where(x => x.DeviceType != DeviceType.NoDevice &&  x.ActiveForDoor).Select(x => x.DeviceId.ToString()).ToArray())
 			};
 
 			// A door without a relay group keeps the default RelayGroupId of UnitDoor.
@@ -382,12 +381,12 @@ namespace MileNo.ViewModels.Controls.Systems
 			}
 
 			//Only RF receivers in position 2 or 4 belong in the list for a door
-			if (d.DeviceType == DeviceType.Relay && d.DeviceId != 2 && d.DeviceId != 4)
+			if (d.DeviceType == DeviceType.RfReceiver && d.DeviceId != 2 && d.DeviceId != 4)
 			{
 				return false;
 			}
 
-			if (d.DeviceType == DeviceType.None)
+			if (d.DeviceType == DeviceType.NoDevice)
 			{
 				return false;
 			}

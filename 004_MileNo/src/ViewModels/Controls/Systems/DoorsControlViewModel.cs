@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using MileNo.Enums;
 using RalviTo.Model;
 using System.Linq;
 using System;

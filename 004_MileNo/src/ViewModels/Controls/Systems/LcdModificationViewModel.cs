@@ -27,14 +27,14 @@ namespace MileNo.ViewModels.Controls.Systems
 		private int _columns = MaxCharsPerLine;
 		private List<TextViewModel> _rows;
 
-		private RalviTo.Enums.MessageTypes _selectedMessageType = RalviTo.Enums.MessageTypes.Normal;
+		private RalviTo.Enums.MessageTypes _selectedMessageType = RalviTo.Enums.MessageTypes.Welcome;
 
 
 
 		public LcdModificationViewModel()
 		{
 			_db = new AccessSystemProvider();
-			_mw = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MainWindowViewModel>();
+			_mw = CommonServiceLocator.ServiceLocator.Current.GetInstance<MainWindowViewModel>();
 			SetDataProviderConnection();
 			// A facility change only re-points the provider. Rows already shown are not reloaded
 			// here.
@@ -210,7 +210,7 @@ namespace MileNo.ViewModels.Controls.Systems
 		}
 		private string ForcedMessageLine(RalviTo.Enums.MessageTypes messageType, int lineNumber)
 		{
-			if (messageType == RalviTo.Enums.MessageTypes.Normal)
+			if (messageType == RalviTo.Enums.MessageTypes.Welcome)
 			{
 				// This is the time when the rows are built and does not update afterwards.
 				if (lineNumber == 1) { return DateTime.Now.ToString("MMM dd, yyyy hh:mmtt"); }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GarveVik.Enums;
-using MileNo.Logic;
-using MileNo.Data;
 using MileNo.Views.Dialogs;
 using MileNo.Views.Controls.Systems;
 using MileNo.Messages;

@@ -1,0 +1,11 @@
+namespace MileNo.Enums
+{
+    /// <summary>
+    /// Whether handlers are added or removed.
+    /// </summary>
+    public enum AddRemove
+    {
+        Add,
+        Remove
+    }
+}
