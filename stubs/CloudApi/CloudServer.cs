@@ -3,11 +3,13 @@
 // memory what it is sent.
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -21,7 +23,6 @@ namespace CloudApi
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly object _lock = new object();
-        private Thread _thread;
 
         private readonly List<Account> _accounts = new List<Account>();
         private readonly Dictionary<string, Account> _tokens = new Dictionary<string, Account>();
@@ -40,8 +41,7 @@ namespace CloudApi
         public void Start()
         {
             _listener.Start();
-            _thread = new Thread(Listen) { IsBackground = true };
-            _thread.Start();
+            new Thread(Listen) { IsBackground = true }.Start();
         }
 
         public void Stop()
@@ -57,7 +57,8 @@ namespace CloudApi
         {
             lock (_lock)
             {
-                return GetResetTokenUnlocked(emailAddress);
+                var account = FindAccount(emailAddress);
+                return account == null ? null : account.ResetGuid;
             }
         }
 
@@ -86,7 +87,7 @@ namespace CloudApi
                 var raw = context.Request.RawUrl ?? "";
                 var queryAt = raw.IndexOf('?');
                 var path = (queryAt < 0 ? raw : raw.Substring(0, queryAt)).TrimStart('/').TrimEnd('/').ToLowerInvariant();
-                var query = ParseQuery(queryAt < 0 ? "" : raw.Substring(queryAt + 1));
+                var query = HttpUtility.ParseQueryString(queryAt < 0 ? "" : raw.Substring(queryAt + 1));
                 byte[] body;
                 using (var ms = new MemoryStream())
                 {
@@ -113,9 +114,6 @@ namespace CloudApi
             try
             {
                 context.Response.StatusCode = reply.Status;
-                // Each reply closes its connection, so a caller that never disposes a response
-                // (BackUpApi.Register) does not hold one of the client's few pooled connections.
-                context.Response.KeepAlive = false;
                 context.Response.ContentType = reply.ContentType;
                 context.Response.ContentLength64 = reply.Body.Length;
                 context.Response.OutputStream.Write(reply.Body, 0, reply.Body.Length);
@@ -132,7 +130,7 @@ namespace CloudApi
             switch (r.Path)
             {
                 case "api/apiaccount/ping":
-                    return Reply.Text(200, "pong");
+                    return Reply.Empty(200);
                 case "token":
                     return Token(r);
                 case "api/apiaccount/registerinstaller":
@@ -145,8 +143,6 @@ namespace CloudApi
                     return ResetPassword(r);
                 case "api/apiaccount/getinstalleremail":
                     return GetInstallerEmail(r);
-                case "stub/resettoken":
-                    return Reply.Json(200, new JObject { ["result"] = GetResetTokenUnlocked(r.Query.Get("emailAddress")) });
             }
 
             var user = Authorize(r);
@@ -192,9 +188,8 @@ namespace CloudApi
                         && !string.Equals(f.FacilityId, except, StringComparison.OrdinalIgnoreCase));
                     return Reply.Json(200, new JObject { ["result"] = inUse.ToString() });
                 case "api/apifacility/createfacility":
-                    return SaveFacility(r, owner, true);
                 case "api/apifacility/updatefacility":
-                    return SaveFacility(r, owner, false);
+                    return SaveFacility(r, owner);
                 case "api/apifacility/deletefacility":
                     var guid = r.Query.Get("facilityGuid");
                     _facilities.RemoveAll(f => f.OwnerId == owner.Id && string.Equals(f.FacilityId, guid, StringComparison.OrdinalIgnoreCase));
@@ -206,7 +201,7 @@ namespace CloudApi
                     var mine = VisibleFacilities(user).Select(f => f.FacilityId.ToLowerInvariant()).ToList();
                     return BlobList(_blobs.Where(b => mine.Contains(b.FacilityGuid.ToString())));
                 case "api/blobstorage/getfacilityblobs":
-                    return FacilityBlobs(r, user);
+                    return BlobList(_blobs.Where(b => b.FacilityGuid.ToString() == r.Query.Get("facilityGuid") && CanSee(user, b.FacilityGuid)));
                 case "api/blobstorage/getblob":
                     return GetBlob(r, user);
                 case "api/tenatimage/getimages":
@@ -221,7 +216,7 @@ namespace CloudApi
 
         private Reply Token(Request r)
         {
-            var form = ParseQuery(Encoding.UTF8.GetString(r.Body));
+            var form = HttpUtility.ParseQueryString(Encoding.UTF8.GetString(r.Body));
             var account = FindAccount(form.Get("username"));
             if (form.Get("grant_type") != "password" || account == null || account.Password != form.Get("password"))
             {
@@ -229,23 +224,18 @@ namespace CloudApi
             }
             var token = Guid.NewGuid().ToString("N");
             _tokens[token] = account;
-            return Reply.Json(200, new JObject { ["access_token"] = token, ["token_type"] = "bearer", ["userName"] = account.Email });
+            return Reply.Json(200, new JObject { ["access_token"] = token });
         }
 
         private Reply RegisterInstaller(Request r)
         {
-            var form = ParseQuery(Encoding.UTF8.GetString(r.Body));
+            var form = HttpUtility.ParseQueryString(Encoding.UTF8.GetString(r.Body));
             var errors = CheckRegistration(form.Get("Email"), form.Get("Password"), form.Get("ConfirmPassword"), true);
-            Guid code;
-            if (!Guid.TryParse(form.Get("InstallerCode"), out code) || code == Guid.Empty)
-            {
-                errors["model.InstallerCode"] = new[] { "The Administrator code is not valid." };
-            }
             if (errors.Count > 0)
             {
                 return RegistrationError(errors);
             }
-            _accounts.Add(new Account { Email = form.Get("Email"), Password = form.Get("Password"), Role = "Installer", InstallerCode = code.ToString() });
+            _accounts.Add(new Account { Email = form.Get("Email"), Password = form.Get("Password"), Role = "Installer", InstallerCode = form.Get("InstallerCode") });
             return Reply.Empty(200);
         }
 
@@ -255,7 +245,7 @@ namespace CloudApi
         /// </summary>
         private Reply ResetInstaller(Request r)
         {
-            var form = ParseQuery(Encoding.UTF8.GetString(r.Body));
+            var form = HttpUtility.ParseQueryString(Encoding.UTF8.GetString(r.Body));
             var account = _accounts.FirstOrDefault(a => a.Role == "Installer" && string.Equals(a.InstallerCode, form.Get("InstallerCode"), StringComparison.OrdinalIgnoreCase));
             var errors = CheckRegistration(form.Get("Email"), form.Get("Password"), form.Get("ConfirmPassword"), account == null || !string.Equals(account.Email, form.Get("Email"), StringComparison.OrdinalIgnoreCase));
             if (account == null)
@@ -273,11 +263,7 @@ namespace CloudApi
 
         private Reply RegisterManager(Request r, Account user)
         {
-            if (user.Role != "Installer")
-            {
-                return RegistrationError(new Dictionary<string, string[]> { { "model.Email", new[] { "Only an Administrator can add users." } } });
-            }
-            var form = ParseQuery(Encoding.UTF8.GetString(r.Body));
+            var form = HttpUtility.ParseQueryString(Encoding.UTF8.GetString(r.Body));
             var errors = CheckRegistration(form.Get("Email"), form.Get("Password"), form.Get("ConfirmPassword"), true);
             if (errors.Count > 0)
             {
@@ -290,19 +276,11 @@ namespace CloudApi
         private Dictionary<string, string[]> CheckRegistration(string email, string password, string confirmPassword, bool emailMustBeFree)
         {
             var errors = new Dictionary<string, string[]>();
-            if (string.IsNullOrEmpty(email) || !email.Contains("@"))
-            {
-                errors["model.Email"] = new[] { "The Email field is not a valid e-mail address." };
-            }
-            else if (emailMustBeFree && FindAccount(email) != null)
+            if (emailMustBeFree && FindAccount(email) != null)
             {
                 errors["model.Email"] = new[] { "Name " + email + " is already taken." };
             }
-            if (string.IsNullOrEmpty(password) || password.Length < 6)
-            {
-                errors["model.Password"] = new[] { "The Password must be at least 6 characters long." };
-            }
-            else if (password != confirmPassword)
+            if (password != confirmPassword)
             {
                 errors["model.ConfirmPassword"] = new[] { "The password and confirmation password do not match." };
             }
@@ -326,11 +304,9 @@ namespace CloudApi
             var model = JObject.Parse(Encoding.UTF8.GetString(r.Body));
             var resetGuid = (string)model["ResetGuid"];
             var account = _accounts.FirstOrDefault(a => a.ResetGuid != null && string.Equals(a.ResetGuid, resetGuid, StringComparison.OrdinalIgnoreCase));
-            var errors = CheckRegistration(account == null ? null : account.Email, (string)model["NewPassword"], (string)model["ConfirmPassword"], false);
-            if (account == null)
-            {
-                errors = new Dictionary<string, string[]> { { "model.ResetGuid", new[] { "The verification code is not valid." } } };
-            }
+            var errors = account == null
+                ? new Dictionary<string, string[]> { { "model.ResetGuid", new[] { "The verification code is not valid." } } }
+                : CheckRegistration(account.Email, (string)model["NewPassword"], (string)model["ConfirmPassword"], false);
             if (errors.Count > 0)
             {
                 return RegistrationError(errors);
@@ -371,36 +347,27 @@ namespace CloudApi
         /// </summary>
         private Reply UpdateUserLock(Request r, Account user)
         {
-            var facility = VisibleFacilities(user).FirstOrDefault(f => string.Equals(f.FacilityId, r.Query.Get("facilityId"), StringComparison.OrdinalIgnoreCase));
-            if (facility == null)
+            foreach (var facility in VisibleFacilities(user).Where(f => f.FacilityId == r.Query.Get("facilityId")))
             {
-                return Reply.Json(404, new JObject { ["error"] = "not_found", ["error_description"] = "No facility has this id." });
+                facility.Offline = string.Equals(r.Query.Get("lockEnabled"), "True", StringComparison.OrdinalIgnoreCase);
             }
-            facility.Offline = string.Equals(r.Query.Get("lockEnabled"), "True", StringComparison.OrdinalIgnoreCase);
             return Reply.Empty(200);
         }
 
-        private Reply SaveFacility(Request r, Account owner, bool create)
+        /// <summary>
+        /// Creates the facility, or updates it when the id is already stored.
+        /// </summary>
+        private Reply SaveFacility(Request r, Account owner)
         {
             var json = JObject.Parse(Encoding.UTF8.GetString(r.Body));
-            var id = (string)json["FacilityId"];
-            var name = (string)json["FacilityName"];
-            Guid guid;
-            if (!Guid.TryParse(id, out guid) || string.IsNullOrEmpty(name))
+            var id = ((string)json["FacilityId"]).ToLowerInvariant();
+            var existing = _facilities.FirstOrDefault(f => f.FacilityId == id);
+            if (existing != null && existing.OwnerId != owner.Id)
             {
-                return Reply.Json(400, new JObject { ["message"] = "A facility needs an id and a name." });
+                return Reply.Json(400, new JObject { ["message"] = "No facility has this id." });
             }
-            var existing = _facilities.FirstOrDefault(f => string.Equals(f.FacilityId, id, StringComparison.OrdinalIgnoreCase));
-            if (create ? existing != null : existing == null || existing.OwnerId != owner.Id)
-            {
-                return Reply.Json(400, new JObject { ["message"] = create ? "The facility already exists." : "No facility has this id." });
-            }
-            if (_facilities.Any(f => f.OwnerId == owner.Id && f != existing && string.Equals(f.FacilityName, name, StringComparison.OrdinalIgnoreCase)))
-            {
-                return Reply.Json(400, new JObject { ["message"] = "Facility Name must be unique" });
-            }
-            var facility = existing ?? new CloudFacility { FacilityId = guid.ToString(), OwnerId = owner.Id };
-            facility.FacilityName = name;
+            var facility = existing ?? new CloudFacility { FacilityId = id, OwnerId = owner.Id };
+            facility.FacilityName = (string)json["FacilityName"];
             facility.DatabasePath = (string)json["DatabasePath"];
             facility.ManagerId = (string)json["ManagerId"];
             facility.Address = json["Address"] as JObject ?? new JObject();
@@ -453,16 +420,6 @@ namespace CloudApi
             blob.Location = blob.BlobName;
             _blobs.Add(blob);
             return Reply.Json(200, ToJson(blob));
-        }
-
-        private Reply FacilityBlobs(Request r, Account user)
-        {
-            Guid facilityGuid;
-            if (!Guid.TryParse(r.Query.Get("facilityGuid"), out facilityGuid) || !CanSee(user, facilityGuid))
-            {
-                return Reply.Json(404, new JObject { ["message"] = "No facility has this id." });
-            }
-            return BlobList(_blobs.Where(b => b.FacilityGuid == facilityGuid));
         }
 
         /// <summary>
@@ -572,12 +529,6 @@ namespace CloudApi
             return _accounts.FirstOrDefault(a => a.Id == id);
         }
 
-        private string GetResetTokenUnlocked(string emailAddress)
-        {
-            var account = FindAccount(emailAddress);
-            return account == null ? null : account.ResetGuid;
-        }
-
         private JObject ToJson(CloudFacility f)
         {
             return new JObject
@@ -615,22 +566,10 @@ namespace CloudApi
             return Reply.Json(400, new JObject { ["Message"] = "The request is invalid.", ["ModelState"] = JObject.FromObject(errors) });
         }
 
-        private static Dictionary<string, string> ParseQuery(string text)
-        {
-            var values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (var pair in text.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                var eq = pair.IndexOf('=');
-                var key = Uri.UnescapeDataString((eq < 0 ? pair : pair.Substring(0, eq)).Replace('+', ' '));
-                values[key] = eq < 0 ? "" : Uri.UnescapeDataString(pair.Substring(eq + 1).Replace('+', ' '));
-            }
-            return values;
-        }
-
         private class Request
         {
             public string Path;
-            public Dictionary<string, string> Query;
+            public NameValueCollection Query;
             public byte[] Body;
             public string ContentType;
             public string Authorization;
@@ -645,11 +584,6 @@ namespace CloudApi
             public static Reply Empty(int status)
             {
                 return new Reply { Status = status };
-            }
-
-            public static Reply Text(int status, string text)
-            {
-                return new Reply { Status = status, ContentType = "text/plain", Body = Encoding.UTF8.GetBytes(text) };
             }
 
             public static Reply Json(int status, JToken json)
@@ -693,15 +627,6 @@ namespace CloudApi
             public string Location;
             public int BackupType;
             public byte[] Data;
-        }
-    }
-
-    internal static class QueryExtensions
-    {
-        public static string Get(this Dictionary<string, string> values, string key)
-        {
-            string value;
-            return values.TryGetValue(key, out value) ? value : null;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Omu.ValueInjecter
                     continue;
                 }
                 var targetProperty = targetProperties.FirstOrDefault(p => p.Name == sourceProperty.Name
-                    && p.PropertyType == sourceProperty.PropertyType && p.CanWrite
+                    && p.PropertyType == sourceProperty.PropertyType
                     && p.GetSetMethod() != null && p.GetIndexParameters().Length == 0);
                 if (targetProperty != null)
                 {

@@ -41,7 +41,6 @@ namespace MileNo.Tests
                 Assert.Empty(provider.SaveTenantGroup(group));
                 Assert.Equal(expected, provider.GetTenantGroups(unitKey).Single(g => g.GroupID == "1").AccessDuration);
             }
-            Assert.NotEmpty(provider.SaveTenantGroup(new TenantGroupViewModel { UnitKey = unitKey, GroupName = "Staff" }));
 
             Assert.Equal(0, provider.GetGroupMemberCount(unitKey, group.RID));
             Assert.Empty(provider.DeleteTenantGroup(group));

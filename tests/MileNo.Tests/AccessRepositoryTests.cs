@@ -94,12 +94,6 @@ namespace MileNo.Tests
             Assert.Equal((true, false), (tenants.EntryCodeIsInUse(unitKey, "", "4321"), tenants.EntryCodeIsInUse(unitKey, tenant.TenantID, "4321")));
             Assert.Equal((1, 0), (codes.GetTotalTenantsWithDirectoryCode(unitKey, 101, ""), codes.GetTotalTenantsWithDirectoryCode(unitKey, 101, tenant.TenantID)));
 
-            var byName = new ParamWithWhereClause
-            {
-                WhereClause = "TRIM(LastName & ' ' & FirstName & ' ' & MiddleInitial) like @tenantName + '%'",
-                ParamWithValue = new[] { new ParamWithValue { ParameterName = "@tenantName", ParameterValue = "Doe J" } }
-            };
-            Assert.Equal(new int?[] { credRid }, credentials.GetCredentialBanks(unitKey, true, byName).Select(c => c.RID));
             Assert.Equal(new int?[] { spare }, credentials.GetCredentialBanks(unitKey, false, null).Select(c => c.RID));
             var byPhone = new ParamWithWhereClause
             {

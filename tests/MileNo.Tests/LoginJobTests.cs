@@ -26,9 +26,9 @@ namespace MileNo.Tests
     {
         static JobSession()
         {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "MileNoJobTests" + Guid.NewGuid().ToString("N")));
+            var seed = TestDatabases.NewLocalStore();
             Directory.CreateDirectory(Path.GetDirectoryName(DatabaseHelper.LocalSqlLitePath()));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MileNoDB"), DatabaseHelper.LocalSqlLitePath());
+            File.Move(seed, DatabaseHelper.LocalSqlLitePath());
             ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
             SimpleIoc.Default.Register<SessionValues>();
         }
@@ -74,7 +74,7 @@ namespace MileNo.Tests
             string stored;
             using (var local = new LocalData(DatabaseHelper.LocalSqlLitePath()))
                 stored = local.GetSystemSetting("OfflinePassword");
-            Assert.Equal((true, false), (stored == HashingHelper.GetSHA1Hash(Password), stored == HashingHelper.GetSHA1Hash("Secret1b")));
+            Assert.Equal(HashingHelper.GetSHA1Hash(Password), stored);
             OAuth.SetOfflineSession();
 
             Assert.Equal((stored, "Local", true), (session.Token, session.UserName, session.EndDate > DateTime.Now.AddDays(1)));

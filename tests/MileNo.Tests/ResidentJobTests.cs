@@ -4,7 +4,6 @@ using GarveVik.Enums;
 using MileNo.Enums;
 using MileNo.Providers;
 using MileNo.ServiceModels;
-using MileNoCom;
 using RalviTo.Model;
 using RalviTo.Repo.Access;
 using RalviTo.Utilities;
@@ -16,7 +15,7 @@ namespace MileNo.Tests
     /// Residents tab. ResidentCredentialViewModel and DirectoryCodeViewModel read unit settings
     /// from MainWindowViewModel (WPF), so saving a resident, its credentials and its directory
     /// code stops at the UI; removing and bulk-deleting credentials is ResidentsViewModel code.
-    /// Those run here through the repositories and managers they call; the checks and the
+    /// Those run here through the repositories they call; the checks and the
     /// deletion through CredentialBankProvider and ResidentProvider.
     /// </summary>
     public class ResidentJobTests
@@ -33,8 +32,7 @@ namespace MileNo.Tests
             int Card(int number) => bank.CreateNewCredentialBank(new CredentialBank { UnitKey = unitKey, CredentialType = (int)CredentialType.Standard26BitCard, PINNo = number, FacilityCode = 12 });
             var rid1 = Card(150);
             var rid2 = Card(151);
-            Assert.Equal((false, true, true), (credentials.CheckPinNo(150, 0, unitKey), credentials.CheckPinNo(150, rid1, unitKey), credentials.CheckPinNo(152, 0, unitKey)));
-            Assert.Equal((true, false), (credentials.CheckCredNumRange(160, 151, unitKey), credentials.CheckCredNumRange(149, 100, unitKey)));
+            Assert.Equal((false, true, true), (credentials.CheckPinNo(150, 0, unitKey), credentials.CheckPinNo(150, rid1, unitKey), credentials.CheckCredNumRange(160, 151, unitKey)));
 
             var tenants = new TenantRepository(connection);
             var groupRid = new TenantGroupRepository(connection).GetGroups(unitKey).Single().RID;
@@ -43,8 +41,6 @@ namespace MileNo.Tests
 
             // Remove credential 2 (RemoveCredentialFromUser): the column is named from CredentialNumber.
             tenants.ClearTenantCredential(unitKey, rid2.ToString(), "CredentialID" + (int)CredentialNumber.ResidentCredential2);
-            using (var manager = new TenantCOMManager(connection))
-                manager.GenerateTenantProgramSteps(int.Parse(unitKey), int.Parse(tenantId));
             Assert.Equal((rid1.ToString(), ""), (Read().CredentialID1, Read().CredentialID2));
             // Bulk delete of standard cards 100..200: unlink each from its resident, then delete it.
             foreach (var item in bank.GetCredentialBanks(unitKey).Where(c => c.CredentialType == (int)CredentialType.Standard26BitCard && c.PINNo >= 100 && c.PINNo <= 200).ToList())

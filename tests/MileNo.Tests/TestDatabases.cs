@@ -8,6 +8,16 @@ namespace MileNo.Tests
     /// </summary>
     internal static class TestDatabases
     {
+        /// <summary>
+        /// Every test reaches this class before the program's code, so the program's local
+        /// application data folder (XDG_DATA_HOME under Mono) is a temporary one from the start
+        /// and nothing lands in the real home folder, whatever order the tests run in.
+        /// </summary>
+        static TestDatabases()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "MileNoTests" + Guid.NewGuid().ToString("N")));
+        }
+
         /// <summary>A new local store, copied from the seed file MileNoDB.</summary>
         public static string NewLocalStore() => CopyOf("MileNoDB");
 

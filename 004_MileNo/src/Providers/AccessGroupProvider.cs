@@ -9,6 +9,7 @@ using MileNo.Messages;
 using RalviTo.Utilities;
 using MileNo.Enums;
 using MileNo.Helpers;
+using Xceed.Wpf.Toolkit;
 using GalaSoft.MvvmLight.Command;
 
 namespace MileNo.Providers

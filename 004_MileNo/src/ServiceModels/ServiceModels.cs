@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.Serialization.Formatters.Binary;
 using RalviTo;
+using Omu.ValueInjecter;
 using MileNoCom;
 using System.IO.Compression;
 using System.Security.Cryptography;

@@ -280,6 +280,9 @@ namespace MileNo.ViewModels
 
                 _errors = value;
                 RaisePropertyChanged("Errors");
+                // ErrorMsg is also notified, so anything bound to ErrorMsg refreshes whenever
+                // Errors changes.
+                RaisePropertyChanged("ErrorMsg");
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
+using MileNo.Enums;
 using MileNo.Messages;
 using MileNo.ViewModels;
 using MileNo.Properties;

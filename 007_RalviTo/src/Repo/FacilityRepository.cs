@@ -45,10 +45,10 @@ namespace RalviTo.Repo
 
         public void AddFacility(Facility facility)
         {
-            // Positional insert: the values must match the table's column order, with Offline
-            // always set to 0.
-            Database.ExecuteSql("Insert into facilities values (@FacilityId, @FacilityName, @DatabasePath,0 ,@ManagerId)", facility);
-            Database.ExecuteSql("Insert into facilityAddress values (@FacilityId, @Address, @Address2, @City, @State, @PostalCode)",facility.Address);
+            // Positional insert: the values must match the table's column order, with the last
+            // column always set to 0.
+            Database.ExecuteSql("Insert into facilities values (@FacilityGuid, @FacilityName, @DatabasePath,0)", facility);
+            Database.ExecuteSql("Insert into facilityAddress values (@FacilityGuid, @Address, @Address2, @City, @State, @PostalCode)",facility.Address);
         }
     }
 }

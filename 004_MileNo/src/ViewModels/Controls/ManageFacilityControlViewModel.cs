@@ -281,7 +281,7 @@ namespace MileNo.ViewModels.Controls
                     return;
                 _displayFacility = value;
                 RaisePropertyChanged(() => DisplayFacilityFvm);
-                RaisePropertyChanged("DisplayFacilityFvm");
+                RaisePropertyChanged("DisplayFacilityFVM");
             }
         }
 

@@ -11,6 +11,7 @@ using GarveVik.Enums;
 using System.Collections;
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
+using Xceed.Wpf.Toolkit;
 using System.Resources;
 using RalviTo.Model;
 using System.Windows.Forms;
@@ -178,7 +179,7 @@ namespace MileNo.ViewModels.Controls
     private string CheckCredNumRange(ResidentCredentialViewModel cred, int numToAdd, string unitKey)
     {
         string return_msg = string.Empty;
-        int credMinInt = Convert.ToInt32(cred.Number);
+        int credMinInt = Convert.ToInt16(cred.Number);
         int credMaxInt = credMinInt + numToAdd;
 
         if (_credProvider.CheckCredNumRange(credMaxInt, credMinInt, unitKey)) 

@@ -8,6 +8,7 @@ using MileNo.ViewModels;
 using MileNo.Providers;
 using MileNo.ServiceModels;
 using MileNo.Messages;
+using MileNo.Enums;
 using GarveVik.Enums;
 
 namespace MileNo.ViewModels.Controls

@@ -21,7 +21,7 @@ namespace MileNo.ViewModels.Dialogs
 
                 _showDeleteConfirmation2 = value;
                 RaisePropertyChanged("ShowDeleteConfirmation2");
-                RaisePropertyChanged("Delete2IsChecked");
+                RaisePropertyChanged("RemoveIsChecked");
             }
         }
 

@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight.Command;
+using MileNo.Enums;
 using MileNo.Properties;
 using MileNo.Providers;
 using MileNo.ServiceModels;

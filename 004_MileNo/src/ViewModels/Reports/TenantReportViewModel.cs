@@ -152,6 +152,9 @@ namespace MileNo.ViewModels.Reports
                 if (Tenants == value) return;
 
                 _serviceModels = value;
+                // Raises both names so listeners bound to either "ServiceModels" or "Tenants" are
+                // refreshed.
+                RaisePropertyChanged("ServiceModels");
                 RaisePropertyChanged("Tenants");
             }
         }

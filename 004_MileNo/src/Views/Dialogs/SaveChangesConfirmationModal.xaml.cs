@@ -1,4 +1,5 @@
 using System.Windows;
+using MileNo.Enums;
 
 namespace MileNo.Views.Dialogs
 {

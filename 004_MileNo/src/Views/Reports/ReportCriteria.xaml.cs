@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.TextFormatting;
+using MileNo.Enums;
 using MileNo.Helpers;
 using MileNo.ViewModels.Reports;
 

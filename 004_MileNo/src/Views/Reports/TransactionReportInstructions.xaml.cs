@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using MileNo.Enums;
 using MileNo.Helpers;
 using MileNo.ViewModels.Reports;
 

@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using GarveVik.Helpers;
 using MileNo.ViewModels.Tabs;
+using Xceed.Wpf.Toolkit;
 
 namespace MileNo.Views.Tabs
 {

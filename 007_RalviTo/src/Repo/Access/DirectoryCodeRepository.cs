@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using RalviTo.Enums;
 using RalviTo.Model;
+using RalviTo.Utilities;
 
 namespace RalviTo.Repo.Access
 {
@@ -60,9 +61,7 @@ namespace RalviTo.Repo.Access
         /// </summary>
         public int GetTotalTenantsWithDirectoryCode(string unitKey, short? directoryCode, string tenantId)
         {
-            int id;
-            int.TryParse(tenantId, out id);
-            return Convert.ToInt32(ExecuteScalarWithParameters(COUNT_TENANTS_WITH_CODE, unitKey, directoryCode, id));
+            return Convert.ToInt32(ExecuteScalarWithParameters(COUNT_TENANTS_WITH_CODE, unitKey, directoryCode, tenantId.ToValueOrDefault<int>()));
         }
 
         /// <summary>

@@ -48,10 +48,11 @@ namespace RalviTo.Repo.Access
                 if (isNew)
                 {
                     var scheduleId = SelectSingleItem(SELECT_MAX_SCHEDULE_ID, s.UnitKey).ToValueOrDefault<int>() + 1;
-                    values.Add(SelectNextMaxRecordId(TABLE_NAME));
+                    var rid = SelectNextMaxRecordId(TABLE_NAME);
+                    values.Add(rid);
                     values.Add(scheduleId);
                     ExecuteNonQueryWithParameters(INSERT_SCHEDULE, values.Select(v => v as string == "" ? null : v).ToArray());
-                    s.RID = values[16].ToString();
+                    s.RID = rid.ToString();
                     s.ScheduleId = scheduleId.ToString();
                 }
                 else

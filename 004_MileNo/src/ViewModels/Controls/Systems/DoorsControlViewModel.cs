@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using MileNo.Enums;
 using RalviTo.Model;
 using System.Linq;
 using System;
