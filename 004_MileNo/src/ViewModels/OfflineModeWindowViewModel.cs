@@ -109,7 +109,7 @@ namespace MileNo.ViewModels
           Message = "Stand-Alone Password and Re-enter Password are required.";
         else if (Password != ConfirmPassword)
           Message = "Stand-Alone Password and Re-enter Password must match.";
-        else if ((int)MileNo.Helpers.PasswordStrengthHelper.CheckStrength(Password) < 3)
+        else if ((int)MileNo.Helpers.PasswordStrengthHelper.CheckStrength(Password) < 4)
           Message = "Passwords must be at least 6 characters long, contain at least one number, an upper case character and a lower case character.";
         else
         {//set handshake to localdata

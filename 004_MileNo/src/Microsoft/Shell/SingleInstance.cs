@@ -11,9 +11,6 @@ namespace Microsoft.Shell {
     /// Window messages, for NativeMethods.MessageHandler.
     /// </summary>
     public enum WM {
-        NULL = 0x0000,
-        CLOSE = 0x0010,
-        COPYDATA = 0x004A
     }
 
     /// <summary>

@@ -179,7 +179,7 @@ namespace MileNo.ViewModels.Controls
     private string CheckCredNumRange(ResidentCredentialViewModel cred, int numToAdd, string unitKey)
     {
         string return_msg = string.Empty;
-        int credMinInt = Convert.ToInt16(cred.Number);
+        int credMinInt = Convert.ToInt32(cred.Number);
         int credMaxInt = credMinInt + numToAdd;
 
         if (_credProvider.CheckCredNumRange(credMaxInt, credMinInt, unitKey)) 
@@ -228,10 +228,10 @@ namespace MileNo.ViewModels.Controls
         //add overlap check if credentials both set
         if (Credential1.CredentialType != CredentialType.None && Credential2.CredentialType != CredentialType.None)
         {
-            int cred1Min = Convert.ToInt16(Credential1.Number);
+            int cred1Min = Convert.ToInt32(Credential1.Number);
             int cred1Max = cred1Min + credMinInt;
 
-            int cred2Min = Convert.ToInt16(Credential2.Number);
+            int cred2Min = Convert.ToInt32(Credential2.Number);
             int cred2Max = cred2Min + credMinInt;
 
             if (cred1Min < cred2Max && cred1Max > cred2Min)

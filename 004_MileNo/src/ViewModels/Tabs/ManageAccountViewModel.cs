@@ -303,7 +303,7 @@ namespace MileNo.ViewModels.Tabs
 			{
 				Errors = "Password and Confirm Password must match exactly.";
 			}
-			if (!validateOffline && PasswordStrengthHelper.CheckStrength(Password) < Enums.PasswordScore.Medium)
+			if (!validateOffline && PasswordStrengthHelper.CheckStrength(Password) < Enums.PasswordScore.Strong)
 			{
 				Errors = "Passwords must be at least 6 characters long, contain at least one number, an upper case character and a lower case character.";
 			}
