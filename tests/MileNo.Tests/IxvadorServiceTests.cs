@@ -10,6 +10,8 @@ using BrimeMex.Models;
 using CloudApi;
 using GarveVik.Services;
 using RalviTo.LocalData;
+using RalviTo.Model;
+using RalviTo.Repo.Access;
 using RalviTo.Utilities;
 using Xunit;
 using Facility = GarveVik.Models.Facility;
@@ -193,6 +195,29 @@ namespace MileNo.Tests
 
                 Assert.Equal(newest, File.ReadAllBytes(other.GetFacilities().Single().DatabasePath));
                 other.DeleteFacility(true, other.GetFacilities().Single(), token);
+            }
+        }
+
+        [Fact]
+        public void SyncMdbs_SavesEachResidentPhoto_AtThePathTheResidentHolds()
+        {
+            var store = TestDatabases.NewLocalStore();
+            using (var service = new IxvadorService(new LocalData(store), new BackUpApi(_cloud.Server.Prefix)))
+            {
+                var token = SignUp(service).Token;
+                var facility = Add(service, token, false);
+                var photo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+                File.WriteAllBytes(photo, new byte[] { 1, 2, 3 });
+                var tenants = new TenantRepository(DatabaseHelper.JetConnectionString(facility.DatabasePath));
+                var tenantId = tenants.SaveTenant(new Tenant { UnitKey = "U1", LastName = "Doe", FirstName = "Jane", PicturePath = photo, Resident = "0", LastModifiedDate = DateTime.Now.ToString() }).TenantID;
+                new BackUpApi(_cloud.Server.Prefix).AddImage(new FileInfo(photo), facility.FacilityGuid, token);
+
+                service.SyncMdbs(token, store);
+
+                var picturePath = tenants.GetAllTenants().Single(t => t.TenantID == tenantId).PicturePath;
+                Assert.NotEqual(photo, picturePath);
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(picturePath));
+                service.DeleteFacility(true, facility, token);
             }
         }
 

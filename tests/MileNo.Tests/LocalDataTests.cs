@@ -96,17 +96,19 @@ namespace MileNo.Tests
         }
 
         [Fact]
-        public void OfflineLogin_KeepsOnlyTheLastLogin_AndFailsWithoutOne()
+        public void OfflineLogin_KeepsOnlyTheLastLogin_AsTheSessionUser_AndFailsWithoutOne()
         {
             using (var data = new LocalData(_path))
             {
                 data.SetLocalLogin(new OfflineLogin { Username = "ann@example.com", Password = "protected-1" });
                 data.SetLocalLogin(new OfflineLogin { Username = "bob@example.com", Password = "protected-2" });
-                Assert.Equal("protected-2", data.GetOfflinePassword("bob@example.com"));
+                // What leaving service mode (MainWindowViewModel.GoOnline) reads back.
+                Assert.Equal("protected-2", data.GetOfflinePassword(data.GetUserName()));
                 Assert.Throws<Exception>(() => data.GetOfflinePassword("ann@example.com"));
                 Assert.False(data.CheckLocalLogin("ann@example.com", "secret"));
 
                 data.RemoveLocalLogin();
+                data.Logout();
                 Assert.Throws<Exception>(() => data.GetOfflinePassword("bob@example.com"));
                 Assert.Equal("User not logged in", Assert.Throws<Exception>(() => data.GetUserName()).Message);
             }

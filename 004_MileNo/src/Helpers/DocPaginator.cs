@@ -8,8 +8,8 @@ namespace MileNo.Helpers
 {
     /// <summary>
     /// Prints the rows of a data grid as a table, one page after another, with the given headings
-    /// repeated at the top of every page. The grid need not be shown; each cell takes its text
-    /// from its column's binding.
+    /// repeated at the top of every page. The grid need not be shown; each row is a list of
+    /// values in heading order, and cell c takes value c.
     /// </summary>
     public class DocPaginator : DocumentPaginator
     {
@@ -80,14 +80,10 @@ namespace MileNo.Helpers
             for (var r = 0; r < pageItems.Count; r++)
             {
                 table.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
-                for (var c = 0; c < _columns.Count; c++)
+                var values = (IList<object>)pageItems[r];
+                for (var c = 0; c < values.Count; c++)
                 {
-                    var cell = new TextBlock { DataContext = pageItems[r] };
-                    if (_columns[c].Binding != null)
-                    {
-                        cell.SetBinding(TextBlock.TextProperty, _columns[c].Binding);
-                    }
-                    AddCell(table, cell, r + 1, c);
+                    AddCell(table, new TextBlock { Text = System.Convert.ToString(values[c]) }, r + 1, c);
                 }
             }
 

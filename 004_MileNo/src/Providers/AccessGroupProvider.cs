@@ -10,7 +10,7 @@ using RalviTo.Utilities;
 using MileNo.Enums;
 using MileNo.Helpers;
 using Xceed.Wpf.Toolkit;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace MileNo.Providers
 {

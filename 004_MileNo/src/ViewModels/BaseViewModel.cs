@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GarveVik.Services;
 using GarveVik.Services.Interfaces;
 using RalviTo;

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using GarveVik.Services.Interfaces;
 using MileNo.Enums;

@@ -1,5 +1,5 @@
 using GarveVik.Services.Interfaces;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Windows;
 using BrimeMex.Models;
 using MileNo.Views;

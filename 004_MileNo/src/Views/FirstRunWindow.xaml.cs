@@ -45,11 +45,11 @@ namespace MileNo.Views
 
                 if (mode == SystemMode.Online)
                 {
-                    vm.OnlineCommand.Execute(this);
+                    vm.OfflineCommand.Execute(this);
                 }
                 else
                 {
-                    vm.OfflineCommand.Execute(this);
+                    vm.OnlineCommand.Execute(this);
                 }
 
             }

@@ -27,6 +27,7 @@ namespace MileNo.Views
         public MainWindow()
         {
             InitializeComponent();
+            Application.Current.MainWindow = this;
             Messenger.Default.Register<ShowDialogWindowOnMainWindowMessage>(this, ShowDialogWindow);
             Messenger.Default.Register<ViewModelPropertyChangedMessage>(this, ViewModelPropertyChanged);
             Messenger.Default.Register<SetTabItemsCurrentTabMessage>(this, SetTabItemsCurrentTab);

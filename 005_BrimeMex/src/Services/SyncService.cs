@@ -109,10 +109,10 @@ namespace BrimeMex.Services
                 foreach (var image in images.OrderBy(i => i.BackupDate))
                 {
                     idx++;
-                    var path = Path.Combine(imageRelPath, image.FileName);
+                    var path = Path.Combine(imagePath, image.FileName);
                     // Skips any file name that would resolve outside the image folder, such as one
                     // containing "..".
-                    if (!IsWithinFolder(imageRelPath, path)) continue;
+                    if (!IsWithinFolder(imagePath, path)) continue;
                     var fi = new FileInfo(path);
                     if (!fi.Exists)
                     {

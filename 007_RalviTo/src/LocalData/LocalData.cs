@@ -116,6 +116,10 @@ namespace RalviTo.LocalData
             Database.QuerySql("Delete from OfflineLogin");
 
             Database.ExecuteSql("insert into OfflineLogin values (@Username, @Password)", login);
+
+            //the signed-in user, read back by GetUserName; one row, as Logout clears it
+            Logout();
+            Database.ExecuteSql("insert into sessionInfo (UserName) values (@Username)", login);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace MileNo.ViewModels.Controls
 {
     using System.Linq;
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Messaging;
     using Helpers;
     using ServiceModels;

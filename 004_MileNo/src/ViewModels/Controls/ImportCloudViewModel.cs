@@ -7,7 +7,7 @@ namespace MileNo.ViewModels.Controls
     using System.Linq;
     using System.Windows;
     using System.Windows.Forms;
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Messaging;
     using Helpers;
     using Microsoft.Win32;

@@ -13,7 +13,7 @@ namespace MileNo.ViewModels.Controls
     using System.Collections.ObjectModel;
     using System.Windows;
     using System.Windows.Forms;
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Messaging;
     using Helpers;
     using MessageBox = System.Windows.MessageBox;

@@ -6,7 +6,7 @@ namespace MileNo.ViewModels.Controls
     using System.Linq;
     using System.Collections.ObjectModel;
     using System.Windows;
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Messaging;
     using CommonServiceLocator;
     using Microsoft.Win32;

@@ -6,7 +6,7 @@ using MileNo.Providers;
 using MileNo.Attributes;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GarveVik.Enums;
 using System.Collections;
 using System.Windows;

@@ -1,5 +1,5 @@
 using System.Windows;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Ioc;
 using CommonServiceLocator;
 using RalviTo.LocalData;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Ioc;
 using CommonServiceLocator;
 using RalviTo.LocalData;

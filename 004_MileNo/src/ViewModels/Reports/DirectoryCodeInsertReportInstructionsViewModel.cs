@@ -1,6 +1,6 @@
 using RalviTo.Utilities;
 using MileNoCom.Models;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Windows;
 using MileNo.ViewModels;
 using MileNo.ViewModels.Reports;

@@ -1,7 +1,7 @@
 namespace MileNo.ViewModels.Tabs
 {
     using GalaSoft.MvvmLight;
-	using GalaSoft.MvvmLight.Command;
+	using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Messaging;
     using System;
     using System.Collections.Generic;

@@ -1,6 +1,6 @@
 namespace MileNo.ViewModels.Tabs
 {
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Messaging;
 
     using CommonServiceLocator;

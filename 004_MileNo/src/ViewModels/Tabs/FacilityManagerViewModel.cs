@@ -4,7 +4,7 @@ using System.Linq;
 using System;
 using System.Windows;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.ComponentModel;
 using GalaSoft.MvvmLight.Messaging;
 using CommonServiceLocator;

@@ -5,7 +5,7 @@ namespace MileNo.ViewModels.Tabs
 	using System.IO;
 	using System.Reflection;
 	using System.Windows;
-	using GalaSoft.MvvmLight.Command;
+	using GalaSoft.MvvmLight.CommandWpf;
 	using GalaSoft.MvvmLight.Messaging;
 	using Helpers;
 	using Messages;

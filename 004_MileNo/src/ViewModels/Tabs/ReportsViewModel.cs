@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.Windows.Xps;
 using System.Windows.Xps.Packaging;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using MileNo.Enums;
 using MileNo.Messages;
