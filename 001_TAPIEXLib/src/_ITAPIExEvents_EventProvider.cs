@@ -2600,16 +2600,22 @@ namespace TAPIEXLib
     #region IDisposable
     /// <summary>
     /// Releases the connection point reference at once rather than waiting for the finalizer. The
-    /// sinks in the list are left as they are.
+    /// sinks in the list are unadvised first and the list is dropped.
     /// </summary>
     public void Dispose()
     {
       // Guards against releasing the reference when no connection point is held.
       if(null != m_ConnectionPoint)
+      {
+        if(null != m_aEventSinkHelpers)
+          foreach(_ITAPIExEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
         Marshal.ReleaseComObject(m_ConnectionPoint);
+      }
       // Nulling the field means that a later add runs Init again instead of using a released
       // object.
       m_ConnectionPoint = null;
+      m_aEventSinkHelpers = null;
       // The reference is already released, so the finalizer must not release it a second time.
       GC.SuppressFinalize(this);
     }
