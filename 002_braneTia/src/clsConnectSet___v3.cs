@@ -8,7 +8,7 @@ namespace braneTia
     /// Dispatch-only interface (TypeLibType 0x10 marks it hidden); calls go through IDispatch by
     /// DispId, so the DispId values, not member order or names, must match the component.
     /// </summary>
-    [ComImport, Guid("236BCC9A-D5B6-435A-8CB9-07FC5E67D069"), TypeLibType((short) 0x10)]
+    [ComImport, Guid("236BCC9A-D5B6-435A-8CB9-07FC5E67D069"), TypeLibType((short) 0x10), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface clsConnectSet___v3
     {
         /// <summary>
