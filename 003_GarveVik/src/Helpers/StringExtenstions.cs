@@ -71,7 +71,7 @@ namespace GarveVik.Helpers
             int secondOffset = 0;
 
             // Initialize local variables.
-            offset = s.Length;
+            offset = utf8Encoding.GetBytes(s).Length;
             byteSource = utf8Encoding.GetBytes(s);
             // Pads the source to a multiple of 3 with zero bytes; for example, 4 bytes become 6.
             Array.Resize(ref byteSource, (((byteSource.Length - 1) / 3) * 3) + 2 + 1);
@@ -94,8 +94,8 @@ namespace GarveVik.Helpers
 
             // Do padding with '='
             secondOffset = 1;
-            // count is now the padded length, so count minus s.Length gives the number of '='
-            // characters. s.Length counts characters, not UTF-8 bytes.
+            // count is now the padded length, so count minus the UTF-8 byte length gives the
+            // number of '=' characters.
             for (i = 1; i <= Math.Abs(count - offset); i++)
             {
                 newString[newString.Length - secondOffset] = 61;
