@@ -209,7 +209,7 @@ namespace GarveVik.Services
 						string fileName = DatabaseHelper.GetLegalFileName(facility.FacilityName.Replace(" ", ""));
 						string newFile = Path.Combine(DatabaseHelper.LocalDatabasePath(), fileName + ".mdb");
 						// With no cloud backup, the site starts from the blank template database.
-						File.Copy(DatabaseHelper.TemplateDatabasePath(), facility.DatabasePath, true);
+						File.Copy(DatabaseHelper.TemplateDatabasePath(), newFile, true);
 						facility.DatabasePath = newFile;
 						facility.BackUpBlobs = new List<BackUpBlob>();
 					}
