@@ -37,7 +37,7 @@ namespace MileNo.Helpers
 
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
-            var enumValues = Enum.GetValues(EnumType);
+            var enumValues = Enum.GetValues(Nullable.GetUnderlyingType(EnumType) ?? EnumType);
             return (from object enumValue in enumValues
                     select
                         new EnumerationMember
@@ -50,7 +50,7 @@ namespace MileNo.Helpers
         private string GetDescription(object enumValue)
         {
             // Uses the member's DescriptionAttribute text and falls back to the member name.
-            var descriptionAttribute = EnumType.GetField(enumValue.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() as DescriptionAttribute;
+            var descriptionAttribute = enumValue.GetType().GetField(enumValue.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() as DescriptionAttribute;
             return descriptionAttribute != null ? descriptionAttribute.Description : enumValue.ToString();
         }
 
