@@ -29,7 +29,7 @@ namespace MileNo.Helpers
 
             if (addnew)
             {
-                var control = new Control();
+                Control control = null;
 
                 switch (type)
                 {
@@ -100,6 +100,10 @@ namespace MileNo.Helpers
                         break;
                 }
                 
+                // The cell already holds an input of the requested type.
+                if (control == null)
+                    return;
+
                 parent.Children.Add(control);
 
                 // The cell position comes only from these attached Grid values.
