@@ -147,7 +147,7 @@ namespace MileNo.Helpers
                 var systems = unitRepo.GetUnits().Select(f => f.ToViewModel()).ToList();
                 facilityVm.AccessSystems = new ObservableCollection<AccessSystemViewModel>(systems);
                 facilityVm.EnsureAccessSystemDropdownHasValue();
-                facilityVm.SetAccessSystem(systems.First());
+                facilityVm.SetAccessSystem(facilityVm.AccessSystems.First());
             }
         }
 
