@@ -223,7 +223,7 @@ namespace MileNo.Providers
                     {
                         DoorName = d.DoorName,
                         RelayGroup = relayGroups.FirstOrDefault(x => x.RelayGroupId == d.RelayGroupId),
-                        ActiveTime = schedules.First(s => s.ScheduleId == d.ScheduleId.ToString()),
+                        ActiveTime = schedules.FirstOrDefault(s => s.ScheduleId == d.ScheduleId.ToString()) ?? noneDuration,
                         AutoUnlockDuration = unlockDuration,
                         SelectedDeviceIds = d.AccModuleNames.GetIntegerListFromCsv(),
                         UnitKey = unitKey,
@@ -287,6 +287,11 @@ namespace MileNo.Providers
                 var durationModal = new AccessDurationModalViewModel();
                 foreach (DoorConfigurationControlViewModel door in data.Doors)
                 {
+                    // The placeholder doors of a unit with none stored have no id and no timings,
+                    // so nothing of them is saved.
+                    if (!door.DoorId.HasValue)
+                        continue;
+
                     if (!string.IsNullOrEmpty(door.DoorAccessTiming.SelectedAccessDuration.RID))
                     {
                         durationModal.AccessDuration = door.DoorAccessTiming.SelectedAccessDuration;
@@ -302,7 +307,7 @@ namespace MileNo.Providers
                     var relayGroup = new UnitRelayGroup()
                     {
                         UnitKey = data.UnitKey,
-                        RelayGroupId = door.RelayGroup.RelayGroupId,
+                        RelayGroupId = door.RelayGroup?.RelayGroupId,
                         RelaysSelected = door.GetRelaysSelectedAsString()
                     };
 
