@@ -351,8 +351,7 @@ namespace MileNo.Providers
 
         /// <summary>
         /// Failures come back as messages and are not thrown. An exception is also logged and
-        /// stored under the tenant's "saveError" key. Add throws if that key is already there, and
-        /// the exception it throws is not caught.
+        /// stored under the tenant's "saveError" key, replacing any entry already there.
         /// </summary>
         public IEnumerable<string> Delete(TenantViewModel tenant)
         {
@@ -373,7 +372,7 @@ namespace MileNo.Providers
             catch (Exception exc)
             {
                 LogHelper.AddLog(exc.Message);
-                tenant.Errors.Add("saveError", new List<string> { exc.Message });
+                tenant.Errors["saveError"] = new List<string> { exc.Message };
                 errors.Add(exc.Message);
             }
             return errors;
