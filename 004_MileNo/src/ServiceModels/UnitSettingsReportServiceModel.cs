@@ -115,6 +115,7 @@ namespace MileNo.ServiceModels
             response.RFType = setting.RFType;
             response.RecordDeactivation = setting.RecordDeactivation;
             response.DeactivationDate = setting.DeactivationDate;
+            response.DeactivationDays = setting.DeactivationDays;
             response.ConnectSet = setting.ConnectSet;
             response.ConnectSetRings = setting.ConnectSetRings;
             response.RID = setting.RID;
