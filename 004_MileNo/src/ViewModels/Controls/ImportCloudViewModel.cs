@@ -209,18 +209,19 @@ namespace MileNo.ViewModels.Controls
         {
             Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide));
             // _importSuccess is written on the worker thread and read here after completion.
-            if (_importSuccess)
+            if (e.Error == null && _importSuccess)
             {
+                var importedFacility = (FacilityViewModel)e.Result;
                 // This is the shared local facility collection, not the cloud list; the imported
                 // facility joins it before it is selected.
                 var cloudFacilities = ServiceLocator.Current.GetInstance<ObservableCollection<FacilityViewModel>>();
-                cloudFacilities.Add(CloudFacility);
+                cloudFacilities.Add(importedFacility);
 
                 var vm = ServiceLocator.Current.GetInstance<MainWindowViewModel>();
                 // Selects the instance just added by matching on FacilityId.
-                vm.SetFacility(cloudFacilities.First(f => f.FacilityId == CloudFacility.FacilityId));
+                vm.SetFacility(cloudFacilities.First(f => f.FacilityId == importedFacility.FacilityId));
 
-                this.CloudFacilities.Remove(CloudFacility);
+                this.CloudFacilities.Remove(importedFacility);
 
                 CounterVisibility = Visibility.Hidden;
 
@@ -254,7 +255,9 @@ namespace MileNo.ViewModels.Controls
 
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            _importSuccess = IxvadorService.ImportFacility(CloudFacility.ToFacility(), Token);
+            var facility = (FacilityViewModel)e.Argument;
+            _importSuccess = IxvadorService.ImportFacility(facility.ToFacility(), Token);
+            e.Result = facility;
         }
 
         /// <summary>
@@ -391,7 +394,7 @@ namespace MileNo.ViewModels.Controls
                 // worker_RunWorkerCompleted hides it.
                 Messenger.Default.Send<ToggleLoadingOverlay>(new ToggleLoadingOverlay(ToggleOverlay.Show));
 
-                _worker.RunWorkerAsync();
+                _worker.RunWorkerAsync(CloudFacility);
             }
         }
     }
