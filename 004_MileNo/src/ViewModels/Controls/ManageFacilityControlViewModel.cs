@@ -412,47 +412,58 @@ namespace MileNo.ViewModels.Controls
             var facility = SelectedFacilityFvm.ToFacility();
 
 
-            // Adding checks the name against all properties, while editing passes the facility's
-            // own GUID so the property's current name is not counted as a clash.
-            if (_addNew)
+            try
             {
-                if (IxvadorService.FacilityNameInUse(facility.FacilityName, Token, IsOfflineMode))
+                // Adding checks the name against all properties, while editing passes the
+                // facility's own GUID so the property's current name is not counted as a clash.
+                if (_addNew)
                 {
-                    SelectedFacilityFvm.SaveErrors = "Property Name must be unique.";
-                    Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide)); //end overlay if we fail.
-                    RaisePropertyChanged("DisplayFacilityFvm");
-                    return;
+                    if (IxvadorService.FacilityNameInUse(facility.FacilityName, Token, IsOfflineMode))
+                    {
+                        SelectedFacilityFvm.SaveErrors = "Property Name must be unique.";
+                        Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide)); //end overlay if we fail.
+                        RaisePropertyChanged("DisplayFacilityFvm");
+                        return;
+                    }
+                    var newFacility = IxvadorService.AddNewFacility(facility, Token, DatabaseHelper.TemplateDatabasePath(), IsOfflineMode);
+                    var newViewModel = newFacility.ToViewModel();
+                    var facilities = ServiceLocator.Current.GetInstance<ObservableCollection<FacilityViewModel>>();
+                    // The new view model is added to the shared collection before becoming the
+                    // selection, so the main window's list already contains it when the selection
+                    // change is raised.
+                    facilities.Add(newViewModel);
+                    SelectedFacilityFvm = newViewModel;
+                    // The "[no properties]" entry is removed only after the real property has
+                    // been made the main window's selection, so the dropdown never has an empty
+                    // selection in between.
+                    var noProperties = facilities.FirstOrDefault(f => f.FacilityName == "[no properties]");
+                    if (noProperties != null)
+                    {
+                        var parentVm = ServiceLocator.Current.GetInstance<MainWindowViewModel>();
+                        parentVm.SetFacility(newViewModel);
+                        facilities.Remove(noProperties);
+                    }
+                    _addNew = false;
                 }
-                var newFacility = IxvadorService.AddNewFacility(facility, Token, DatabaseHelper.TemplateDatabasePath(), IsOfflineMode);
-                var newViewModel = newFacility.ToViewModel();
-                var facilities = ServiceLocator.Current.GetInstance<ObservableCollection<FacilityViewModel>>();
-                // The new view model is added to the shared collection before becoming the
-                // selection, so the main window's list already contains it when the selection
-                // change is raised.
-                facilities.Add(newViewModel);
-                SelectedFacilityFvm = newViewModel;
-                // The "[no properties]" entry is removed only after the real property has been
-                // made the main window's selection, so the dropdown never has an empty selection
-                // in between.
-                var noProperties = facilities.FirstOrDefault(f => f.FacilityName == "[no properties]");
-                if (noProperties != null)
+                else
                 {
-                    var parentVm = ServiceLocator.Current.GetInstance<MainWindowViewModel>();
-                    parentVm.SetFacility(newViewModel);
-                    facilities.Remove(noProperties);
+                    if (IxvadorService.FacilityNameInUse(facility.FacilityName, facility.FacilityGuid, Token, IsOfflineMode))
+                    {
+                        SelectedFacilityFvm.SaveErrors = "Property Name must be unique.";
+                        Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide)); //end overlay if we fail.
+                        RaisePropertyChanged("DisplayFacilityFvm");
+                        return;
+                    }
+                    IxvadorService.UpdateFacility(facility, Token, IsOfflineMode);
                 }
-                _addNew = false;
             }
-            else
+            catch (Exception ex)
             {
-                if (IxvadorService.FacilityNameInUse(facility.FacilityName, facility.FacilityGuid, Token, IsOfflineMode))
-                {
-                    SelectedFacilityFvm.SaveErrors = "Property Name must be unique.";
-                    Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide)); //end overlay if we fail.
-                    RaisePropertyChanged("DisplayFacilityFvm");
-                    return;
-                }
-                IxvadorService.UpdateFacility(facility, Token, IsOfflineMode);
+                LogHelper.AddLog(ex.Message);
+                SelectedFacilityFvm.SaveErrors = ex.Message;
+                Messenger.Default.Send(new ToggleLoadingOverlay(ToggleOverlay.Hide)); //end overlay if we fail.
+                RaisePropertyChanged("DisplayFacilityFvm");
+                return;
             }
             // The facility is injected from itself, so no value changes here.
             SelectedFacilityFvm.InjectFrom(SelectedFacilityFvm);
