@@ -102,12 +102,12 @@ namespace MileNo.ViewModels.Dialogs
         }
 
         /// <summary>
-        /// Only Days1 affects whether saving is allowed, so only its changes re-query the save
-        /// command; the name is not watched here.
+        /// Days1 and ScheduleName affect whether saving is allowed, so their changes re-query
+        /// the save command.
         /// </summary>
         void AccessDuration_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "Days1")
+            if (e.PropertyName == "Days1" || e.PropertyName == "ScheduleName")
                 this.SaveAccessDurationCommand.RaiseCanExecuteChanged();
         }
 
