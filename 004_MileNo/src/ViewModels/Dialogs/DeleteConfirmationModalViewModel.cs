@@ -97,6 +97,7 @@ namespace MileNo.ViewModels.Dialogs
             ShowDeleteConfirmation2 = showShowDeleteConfirmation2;
             Delete2IsChecked = false;
             DeleteIsChecked = false;
+            Deleted = false;
         }
 
         private void DeleteCommand_Execute(Window window)
