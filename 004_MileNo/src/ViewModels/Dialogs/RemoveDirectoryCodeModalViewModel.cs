@@ -136,6 +136,7 @@ namespace MileNo.ViewModels.Dialogs
         {
             AllowDelete = totalResidentsWithCode == 0;
             IsEnabled = true;
+            Saved = false;
             // Remove starts checked, so Save is enabled as soon as the dialog opens.
             RemoveIsChecked = true;
             // Assigned after Remove, because setting Delete to true would turn Remove on.
