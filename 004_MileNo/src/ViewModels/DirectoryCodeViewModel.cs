@@ -84,20 +84,24 @@ namespace MileNo.ViewModels
         }
 
         /// <summary>
-        /// Reads ParentVM.SelectedFacility.UnitSettings with no null check, unlike the
-        /// DirectoryCodeDisplay getter, so it needs a selected facility with settings.
+        /// Reads ParentVM.SelectedFacility.UnitSettings and, like the DirectoryCodeDisplay
+        /// getter, falls back to a maximum of 3 when settings are missing or not an integer.
         /// </summary>
         private void ValidateDirCode()
         {
             var unitSettings = ParentVM.SelectedFacility.UnitSettings;
+            int maxDirCode;
+            if (unitSettings == null || !int.TryParse(unitSettings.MaxDigitsDirectoryCode, out maxDirCode))
+            {
+                maxDirCode = 3;
+            }
             // The length message gets the configured maximum spliced into the ##CHARS##
             // placeholder, e.g. "4" for a four-digit limit.
-            string error = Properties.Resources.DirCodeLenError.Replace("##CHARS##", unitSettings.MaxDigitsDirectoryCode);
+            string error = Properties.Resources.DirCodeLenError.Replace("##CHARS##", maxDirCode.ToString());
             // The last argument is !Required, so an empty, non-required row passes the numeric
             // check.
             IsStringNumericValid(_directoryCodeDisplay, "DirectoryCodeDisplay", Properties.Resources.DirCodeNumError, !Required);
-            // Convert.ToInt16 throws if MaxDigitsDirectoryCode is empty or not numeric.
-            IsLessThenMaxLength(_directoryCodeDisplay, "DirectoryCodeDisplay", Convert.ToInt16(unitSettings.MaxDigitsDirectoryCode), error);
+            IsLessThenMaxLength(_directoryCodeDisplay, "DirectoryCodeDisplay", maxDirCode, error);
         }
 
         private string _directoryCodeDisplay;
