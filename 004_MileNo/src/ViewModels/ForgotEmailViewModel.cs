@@ -279,7 +279,12 @@ namespace MileNo.ViewModels
             }
 
             //Validate the unique code and reset the installer info and recieve error messages, if any
-            var uCode = new Guid(InstallerCode);
+            Guid uCode;
+            if (!Guid.TryParse(InstallerCode, out uCode))
+            {
+                Message = "A valid Installer Code is required.";
+                return;
+            }
             // The service returns error messages; an empty result means the reset succeeded.
             var errorMessages = IxvadorService.ResetInstaller(Email, Password, ConfirmPassword, uCode);
             // A list result is reused; any other sequence is materialized once so it is not
