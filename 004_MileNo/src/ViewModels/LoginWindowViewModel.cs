@@ -691,10 +691,6 @@ namespace MileNo.ViewModels
                 // Signs in with the credentials just registered. This clears CanLogIn and may
                 // start the image sync.
                 LoginCommand_Execute();
-
-                // Sends LoginMessage right away, so listeners receive it before, and in addition
-                // to, the one FinishLogin sends later.
-                Messenger.Default.Send(new LoginMessage("Successful"));
             }
 
 
