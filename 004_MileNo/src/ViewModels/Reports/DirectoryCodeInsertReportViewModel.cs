@@ -165,7 +165,7 @@ namespace MileNo.ViewModels.Reports
             int pageIndex = 0;
             int m_intLastPage = 0;
             _intNumRecords = DirectoryCodes.Count();
-            m_intLastPage = _intNumRecords % MaxNumLinesPerPage;
+            m_intLastPage = _intNumRecords % (MaxNumLinesPerPage * MaxNumSectionsPerPage);
             // Pages are 56 records; e.g. 60 records gives 60/56+1 = 2 pages, and an exact multiple
             // like 112 drops the extra page to 2.
             totalNumPages = (_intNumRecords / 56) + 1;
@@ -191,8 +191,9 @@ namespace MileNo.ViewModels.Reports
                 var line1 = new TextBlockLine(heading, true) {Underline = true};
                 TextBlockLines.Add(line1);
                 FormatedText.Add(new Underline(new Run(heading)));
-                intNextRecord = (intNextRecord * MaxNumSectionsPerPage) * (pageCount - 1);
-                for (; intNextRecord <= (intNextRecord * MaxNumSectionsPerPage) * (pageCount - 1) + (MaxNumLinesPerPage-1); intNextRecord++)
+                pageIndex = (MaxNumLinesPerPage * MaxNumSectionsPerPage) * (pageCount - 1);
+                intNextRecord = pageIndex;
+                for (; intNextRecord <= pageIndex + (MaxNumLinesPerPage-1); intNextRecord++)
                 {
                     if (intNextRecord >= DirectoryCodes.Count())
                     {
