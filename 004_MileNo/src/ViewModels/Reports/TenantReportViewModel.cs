@@ -98,9 +98,8 @@ namespace MileNo.ViewModels.Reports
             {
                 var dataGrid = new DataGrid();
                 
-                // Columns are added last-to-first, so the printed grid shows them in reverse
-                // selection order, while _printHeaders and the row values stay in forward order.
-                for (var i = _printColumns.Count-1; i >= 0; i--)
+                // Columns are added in selection order, matching _printHeaders and the row values.
+                for (var i = 0; i < _printColumns.Count; i++)
                 {
                     dataGrid.Columns.Add(_printColumns[i]);
                 }
