@@ -449,7 +449,7 @@ namespace MileNo.ViewModels.Tabs
                 {
                     TenantGroups.Add(groupToSave);
                 }
-                SetTenantGroup(groupToSave);
+                SetTenantGroup(newTenantGroup ?? groupToSave);
                 ServiceLocator.Current.GetInstance<MainWindowViewModel>().CurrentTabIsDirty = false;
 
                 MessageBox.Show("Save completed successfully");
