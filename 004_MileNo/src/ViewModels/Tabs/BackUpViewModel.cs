@@ -161,9 +161,11 @@ namespace MileNo.ViewModels.Tabs
             // this cache without another service call.
             _allBlobs = IxvadorService.GetBackUpBlobses(SessionValues.Token);
 
-            // FacilityId is parsed as a Guid here, so a facility whose id is not a Guid string
-            // throws during activation.
-            BackUpBlobs = new ObservableCollection<BackUpBlob>(_allBlobs.Where(f => f.FacilityGuid == new Guid(ParentVM.SelectedFacility.FacilityId)));
+            // FacilityId is parsed as a Guid here; as in the change handler, a null or placeholder
+            // facility leaves an empty list.
+            BackUpBlobs = new ObservableCollection<BackUpBlob>(ParentVM.SelectedFacility != null && ParentVM.SelectedFacility.FacilityName != "[no properties]"
+                ? _allBlobs.Where(f => f.FacilityGuid == new Guid(ParentVM.SelectedFacility.FacilityId))
+                : Enumerable.Empty<BackUpBlob>());
 
         }
         #region Commands
@@ -290,9 +292,8 @@ namespace MileNo.ViewModels.Tabs
             bool? result = sfd.ShowDialog();
             if (result == true)
             {
-                // OpenWrite does not truncate, so writing over a longer existing file leaves its
-                // old trailing bytes after the blob.
-                using (Stream file = System.IO.File.OpenWrite(sfd.FileName))
+                // Create truncates an existing file, so no old trailing bytes remain after the blob.
+                using (Stream file = System.IO.File.Create(sfd.FileName))
                 {
                     file.Write(blob, 0, blob.Length);
                 }
@@ -348,11 +349,11 @@ namespace MileNo.ViewModels.Tabs
         }
 
         /// <summary>
-        /// Throws if no facility is selected, since SelectedFacility is dereferenced unguarded.
+        /// Returns false if no facility is selected.
         /// </summary>
         private bool BackUpCommand_CanExecute()
         {
-            return ParentVM.SelectedFacility.DatabasePath != null;
+            return ParentVM.SelectedFacility != null && ParentVM.SelectedFacility.DatabasePath != null;
         }
 
         #endregion
