@@ -234,9 +234,11 @@ namespace MileNo.ViewModels.Tabs
         private void DisplayCommand_Click()
         {
             FacilityViewModel currentProperty = CurrentFacility;
-            // Display is enabled only while an instruction screen is shown, with no check on
-            // facility or access system, so a null here throws.
+            // Display is enabled only while an instruction screen is shown; without a facility or
+            // a real access system nothing is built.
+            if (currentProperty == null) return;
             AccessSystemViewModel curAccessSystem = currentProperty.SelectedAccessSystem;
+            if (curAccessSystem == null || curAccessSystem.AccessSystemName == "[no access systems]") return;
             string dbPath = currentProperty.DatabasePath;
             SetCurrentReport(dbPath, curAccessSystem.Unitkey);
         }
