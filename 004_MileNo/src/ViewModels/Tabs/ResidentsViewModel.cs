@@ -1036,8 +1036,7 @@ namespace MileNo.ViewModels.Tabs
         /// </summary>
         void SaveCommand_Execute()
         {
-            // The flag is reset only at the end. The early returns below leave dirty prompts
-            // suppressed.
+            // The flag is reset at the end and before each early return below.
             _ignoreResidentChanges = true;
             EditorViewModel.SetDisplayName();
             if (_singleOrMultiple == SingleResident)
@@ -1059,6 +1058,7 @@ namespace MileNo.ViewModels.Tabs
                     {
                         SetErrors(new[] { "A Do Not Disturb duration is required" });
                         editorViewModel.SaveErrors = "A Do Not Disturb duration is required";
+                        _ignoreResidentChanges = false;
                         return;
                     }
                     editorViewModel.CurrentTenant.UnitDirectoryCode.DNDScheduleID = null;
@@ -1112,6 +1112,7 @@ namespace MileNo.ViewModels.Tabs
                 if (errors.Any())
                 {
                     SetErrors(errors);
+                    _ignoreResidentChanges = false;
                     return;
                 }
                 // After a bulk save the list is reloaded and the tab returns to single mode with a
