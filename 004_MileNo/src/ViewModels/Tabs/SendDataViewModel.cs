@@ -718,7 +718,7 @@ namespace MileNo.ViewModels.Tabs
 
         /// <summary>
         /// If the ping fails, or it or the worker setup throws, only a message box is shown.
-        /// Transferring was already set true by the caller and nothing here resets it.
+        /// Transferring was already set true by the caller and is reset here in those cases.
         /// </summary>
         private void DoBackup()
         {
@@ -744,12 +744,14 @@ namespace MileNo.ViewModels.Tabs
                 else
                 {
                     MessageBox.Show("Must be online in order to do a backup.");
+                    Transferring = false;
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.AddLog(ex.Message);
                 MessageBox.Show(ex.Message);
+                Transferring = false;
             }
         }
 
@@ -796,10 +798,10 @@ namespace MileNo.ViewModels.Tabs
                 var unitkey = Facility.UnitSettings.UnitKey;
                 var unitSettings = unitDb.GetUnitSettings(unitkey);
 
-                // unitSettings is not null-checked here, unlike FillConnectionSetDropdown. RID
+                // A missing unitSettings record is skipped, as in FillConnectionSetDropdown. RID
                 // null or 0 marks a set that is not yet in the database; after insert its new RID
                 // is stored on the view model so later RID matching works.
-                if (unitSettings.ConnectSet != SelectedConnectionSet.ConnectSetName)
+                if (unitSettings != null && unitSettings.ConnectSet != SelectedConnectionSet.ConnectSetName)
                 {
                     unitSettings.ConnectSet = SelectedConnectionSet.ConnectSetName;
 
