@@ -386,8 +386,8 @@ namespace MileNo.ViewModels.Tabs
                         // Durations are loaded before SelectedDoor is set, because the
                         // SelectedDoor setter looks up its schedule in this list.
                         AutoUnlockAccessTiming.LoadDurations(accessDurationViewModels.Where(d => d.SystemDefined == false || d.ScheduleName == "<none>"));
-                        // First() throws when the unit has no doors.
-                        SelectedDoor = doorViewModels.First();
+                        // No door is selected when the unit has no doors.
+                        SelectedDoor = doorViewModels.FirstOrDefault();
                     }
                 }
                 RaisePropertyChanged("AutoUnlockAccessTiming");
