@@ -179,7 +179,7 @@ namespace MileNo.ViewModels
             {
                 PassValidation(colName, erroMsg);
             }
-            else if (!Regex.IsMatch(value, regex))
+            else if (value == null || !Regex.IsMatch(value, regex))
             {
                 retVal = FailValidation(colName, erroMsg);
             }
