@@ -44,11 +44,11 @@ namespace MileNo.Views.Controls
         }
 
         /// <summary>
-        /// Registered under the name "ShowNameDescriptionProperty", which differs from the CLR
+        /// Registered under the name "ShowNameDescription", matching the CLR
         /// property name; bindings resolve by the registered name.
         /// </summary>
         public static readonly DependencyProperty ShowNameDescriptionProperty =
-        DependencyProperty.Register("ShowNameDescriptionProperty", typeof(string), typeof(AccessDurationControl),
+        DependencyProperty.Register("ShowNameDescription", typeof(string), typeof(AccessDurationControl),
             new PropertyMetadata("False", ShowNameDescriptionPropertyChanged));
 
         public string ShowNameDescription
@@ -82,7 +82,7 @@ namespace MileNo.Views.Controls
         {
             AccessDurationControl control = d as AccessDurationControl;
             if (control != null) {
-                if (e.NewValue.ToString() == "False") {
+                if ("False".Equals(e.NewValue)) {
                     control.NameDescriptionVisibility=Visibility.Hidden;
                 }
                 else {
@@ -137,7 +137,7 @@ namespace MileNo.Views.Controls
         {
             AccessDurationControl control = d as AccessDurationControl;
             if (control != null) { 
-                if (e.NewValue.ToString() == "False") {
+                if ("False".Equals(e.NewValue)) {
                     control.TimedAccessVisibility = Visibility.Hidden;
                 }
                 else {
@@ -188,7 +188,7 @@ namespace MileNo.Views.Controls
             AccessDurationControl control = d as AccessDurationControl;
             if (control != null)
             {
-                if (e.NewValue.ToString() == "False")
+                if ("False".Equals(e.NewValue))
                 {
                     control.ShowAccessDurationVisibility = Visibility.Hidden;
                 }
@@ -204,12 +204,12 @@ namespace MileNo.Views.Controls
         }
        
         /// <summary>
-        /// Registered as "ShowNameDescriptionLabelsProperty"; the default "0" makes labels visible
+        /// Registered as "ShowNameDescriptionLabels"; the default "0" makes labels visible
         /// once this changed handler runs, but the visibility default stays Collapsed until a value
         /// is set.
         /// </summary>
         public static readonly DependencyProperty ShowNameDescriptionLabelsProperty =
-            DependencyProperty.Register("ShowNameDescriptionLabelsProperty", typeof (string), typeof (AccessDurationControl),
+            DependencyProperty.Register("ShowNameDescriptionLabels", typeof (string), typeof (AccessDurationControl),
                                         new PropertyMetadata("0", ShowNameDescriptionLabelsPropertyChanged));
 
         public string ShowNameDescriptionLabels
@@ -219,7 +219,7 @@ namespace MileNo.Views.Controls
         }
 
         public static readonly DependencyProperty NameDescriptionLabelVisibilityProperty =
-            DependencyProperty.Register("NameDescriptionLabelVisibility", typeof (Visibility), typeof (AccessDurationControl),
+            DependencyProperty.Register("NameDescriptionLabelsVisibility", typeof (Visibility), typeof (AccessDurationControl),
                                         new PropertyMetadata(Visibility.Collapsed, NameDescriptionLabelVisibilityPropertyChanged));
 
         public Visibility NameDescriptionLabelsVisibility
@@ -237,7 +237,7 @@ namespace MileNo.Views.Controls
             AccessDurationControl control = d as AccessDurationControl;
             if (control != null) { 
 
-                if (e.NewValue.ToString() == "False") {
+                if ("False".Equals(e.NewValue)) {
                     control.NameDescriptionLabelsVisibility =Visibility.Collapsed;
                 }
                 else {
