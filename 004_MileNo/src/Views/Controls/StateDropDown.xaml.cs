@@ -25,7 +25,16 @@ namespace MileNo.Views.Controls
             set { SetValue(SelectedStateProperty, value); }
         }
         public ResourceDictionary StateList { get; set; }
-        public bool DisplayFullName { get; set; }
+        private bool _displayFullName;
+        public bool DisplayFullName
+        {
+            get { return _displayFullName; }
+            set
+            {
+                _displayFullName = value;
+                StateComboBox.DisplayMemberPath = value ? "Value" : "Key";
+            }
+        }
 
         #region Constructors
 
