@@ -49,6 +49,8 @@ namespace MileNo.Views.Reports
             var viewModel = DataContext as BaseReportInstructionsViewModel;
             var row = Grid.GetRow((UIElement) sender);
             var column = (Grid.GetColumn((UIElement) sender) + 2);
+            if (viewModel == null)
+                return;
             var controlType = viewModel.SelectedFilterField1.ControlType;
             // A sender that is not a ComboBox is replaced by a fresh one whose SelectedIndex is
             // -1. The helper then receives false.
@@ -75,6 +77,8 @@ namespace MileNo.Views.Reports
             var viewModel = DataContext as BaseReportInstructionsViewModel;
             var row = Grid.GetRow((UIElement) sender);
             var column = (Grid.GetColumn((UIElement) sender) + 2);
+            if (viewModel == null)
+                return;
             var controlType = viewModel.SelectedFilterField2.ControlType;
             var comboBox = sender as ComboBox ?? new ComboBox();
             if (viewModel.SelectedFilterField2.ShowCondition1)
@@ -97,6 +101,8 @@ namespace MileNo.Views.Reports
             var viewModel = DataContext as BaseReportInstructionsViewModel;
             var row = Grid.GetRow((UIElement) sender);
             var column = (Grid.GetColumn((UIElement) sender) + 2);
+            if (viewModel == null)
+                return;
             var controlType = viewModel.SelectedFilterField3.ControlType;
             var comboBox = sender as ComboBox ?? new ComboBox();
             if (viewModel.SelectedFilterField3.ShowCondition1)
