@@ -156,12 +156,16 @@ namespace MileNoCom
             Application.Current.Dispatcher.BeginInvoke(
               System.Windows.Threading.DispatcherPriority.Normal,
               new Action(() => {
+                  // A failed operation is reported before completion, since the listeners let go of
+                  // the manager on completion; Result must not be read then, as it would throw.
+                  if (e.Error != null && OperationExceptionMessageRecieved != null)
+                      OperationExceptionMessageRecieved(this, new TransferExceptionArgs(e.Error.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e.Error)));
                   // Raised for every operation, including a data retrieval that sets no Result.
                   if (OperationComplete != null) OperationComplete(this, null);
                   // Result is null when only transactions or received data were requested, or when
                   // the argument was of neither known type; no messenger notice is sent in that
                   // case.
-                  if (e.Result != null)
+                  if (e.Error == null && e.Result != null)
                   {
                       MileNoCom.Enums.SentDataType sentType = (MileNoCom.Enums.SentDataType)e.Result;
                       // Notify Listers that operation has been completed.
