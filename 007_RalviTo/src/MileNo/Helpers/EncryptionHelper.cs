@@ -5,7 +5,7 @@ namespace MileNo.Helpers
 {
     /// <summary>
     /// Protects strings with DPAPI for the current Windows user, so only that user on that machine
-    /// can unprotect them; data round-trips through ASCII and base64.
+    /// can unprotect them; data round-trips through UTF-8 and base64.
     /// </summary>
     internal class EncryptionHelper
     {
@@ -15,7 +15,7 @@ namespace MileNo.Helpers
         static readonly byte[] _entropy = { 0, 0, 0, 0, 0 };
         public static string Protect(string str)
         {
-            var data = Encoding.ASCII.GetBytes(str);
+            var data = Encoding.UTF8.GetBytes(str);
             var encryptedData = System.Convert.ToBase64String(ProtectedData.Protect(data, _entropy, DataProtectionScope.CurrentUser));
             return encryptedData;
         }
@@ -25,7 +25,7 @@ namespace MileNo.Helpers
             var data = System.Convert.FromBase64String(str);
             var decrypted =  ProtectedData.Unprotect(data, _entropy,
                 DataProtectionScope.CurrentUser);
-            return Encoding.ASCII.GetString(decrypted);
+            return Encoding.UTF8.GetString(decrypted);
         }
     }
 }
