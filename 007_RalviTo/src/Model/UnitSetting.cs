@@ -159,6 +159,7 @@ namespace RalviTo.Model
                 CredentialTypes = row["CredentialTypes"].ToString(),
                 OldOverrideAnswerServiceRings = row["OldOverrideAnswerServiceRings"].ToString(),
                 MaxLinkID = row["MaxLinkID"].ToString(),
+                MaxGroupID = row["MaxGroupID"].ToString(),
                 LastModifiedDate = row["LastModifiedDate"].ToString(),
                 SystemBeepLevel = row["SystemBeepLevel"].ToString(),
                 SystemSpeakerLevel = row["SystemSpeakerLevel"].ToString(),
