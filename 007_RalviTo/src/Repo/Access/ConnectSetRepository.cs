@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using RalviTo.Model;
 using RalviTo.Utilities;
@@ -37,7 +38,7 @@ namespace RalviTo.Repo.Access
             {
                 string selectSql = string.Format("Select Max(RID) as MaxID FROM {0}", TABLE_NAME);
                 int RID = SelectNextMaxId(selectSql, false);
-                string sql = string.Format(INSERT_SQL, EscapeLiteral(connectSet.ConnectSet), connectSet.ConnectType, connectSet.PortNumber, EscapeLiteral(connectSet.ModemModelName), connectSet.ModemSpeed, EscapeLiteral(connectSet.ModemInit), EscapeLiteral(connectSet.ModemPostInit), connectSet.ModemSpeakerVolume, RID, DateTime.Now, EscapeLiteral(connectSet.ConnectSetType));
+                string sql = string.Format(CultureInfo.InvariantCulture, INSERT_SQL, EscapeLiteral(connectSet.ConnectSet), connectSet.ConnectType, connectSet.PortNumber, EscapeLiteral(connectSet.ModemModelName), connectSet.ModemSpeed, EscapeLiteral(connectSet.ModemInit), EscapeLiteral(connectSet.ModemPostInit), connectSet.ModemSpeakerVolume, RID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), EscapeLiteral(connectSet.ConnectSetType));
                 ExecuteUpdate(sql, false);
                 connectSet.RID = RID;
             }
