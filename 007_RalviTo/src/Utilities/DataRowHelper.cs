@@ -17,7 +17,7 @@ namespace RalviTo.Utilities
                     return default(T);
                 // Convert.ChangeType cannot target Nullable<T>, so the underlying type is used
                 // instead.
-                if (IsNullable(t) && t != typeof(String))
+                if (IsNullable(t) && t != typeof(String) && Nullable.GetUnderlyingType(t) != null)
                 {
                     Type u = Nullable.GetUnderlyingType(t);
                     return (T)Convert.ChangeType(obj, u);
