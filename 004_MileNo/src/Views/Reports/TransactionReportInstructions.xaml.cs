@@ -26,6 +26,8 @@ namespace MileNo.Views.Reports
             var viewModel = DataContext as TransactionReportInstructionsViewModel;
             var row = Grid.GetRow((UIElement) sender);
             var column = (Grid.GetColumn((UIElement) sender) + 2);
+            if (viewModel == null)
+                return;
             var controlType = viewModel.SelectedFilterField1.ControlType;
             // A non-ComboBox sender becomes a new ComboBox with SelectedIndex -1, so the helper
             // receives false.
@@ -52,6 +54,8 @@ namespace MileNo.Views.Reports
             var viewModel = DataContext as TransactionReportInstructionsViewModel;
             var row = Grid.GetRow((UIElement) sender);
             var column = (Grid.GetColumn((UIElement) sender) + 2);
+            if (viewModel == null)
+                return;
             var controlType = viewModel.SelectedFilterField2.ControlType;
             var comboBox = sender as ComboBox ?? new ComboBox();
             if (viewModel.SelectedFilterField2.ShowCondition1)
@@ -74,6 +78,8 @@ namespace MileNo.Views.Reports
             var viewModel = DataContext as TransactionReportInstructionsViewModel;
             var row = Grid.GetRow((UIElement) sender);
             var column = (Grid.GetColumn((UIElement) sender) + 2);
+            if (viewModel == null)
+                return;
             var controlType = viewModel.SelectedFilterField3.ControlType;
             var comboBox = sender as ComboBox ?? new ComboBox();
             if (viewModel.SelectedFilterField3.ShowCondition1)
