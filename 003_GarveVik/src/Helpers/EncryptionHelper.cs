@@ -14,9 +14,7 @@ namespace GarveVik.Helpers
 
         public static string Protect(string str)
         {
-            // ASCII encoding turns any non-ASCII character into '?', so such text does not survive
-            // a round trip.
-            byte[] plainTextBytes = Encoding.ASCII.GetBytes(str);
+            byte[] plainTextBytes = Encoding.UTF8.GetBytes(str);
             string protected64Bytes = Convert.ToBase64String(ProtectedData.Protect(plainTextBytes, _entropy, DataProtectionScope.CurrentUser));
 
             return protected64Bytes;
@@ -27,7 +25,7 @@ namespace GarveVik.Helpers
             // Only the same Windows user can unprotect data that Protect produced with CurrentUser
             // scope.
             byte[] entryptedBytes = Convert.FromBase64String(str);
-            string plainText = Encoding.ASCII.GetString(ProtectedData.Unprotect(entryptedBytes, _entropy, DataProtectionScope.CurrentUser));
+            string plainText = Encoding.UTF8.GetString(ProtectedData.Unprotect(entryptedBytes, _entropy, DataProtectionScope.CurrentUser));
 
             return plainText;
         }
