@@ -17,7 +17,7 @@ namespace MileNo.Helpers
         public static string Protect(string str)
         {
 
-            byte[] stringBytes = Encoding.ASCII.GetBytes(str);
+            byte[] stringBytes = Encoding.UTF8.GetBytes(str);
             string base64 = Convert.ToBase64String(ProtectedData.Protect(stringBytes, _entropy, DataProtectionScope.CurrentUser));
             return base64;
         }
@@ -27,7 +27,7 @@ namespace MileNo.Helpers
             // The input must be Base64 produced by Protect; otherwise FromBase64String or
             // Unprotect throws.
             byte[] encryptedBytes = Convert.FromBase64String(str);
-            string decryptedString = Encoding.ASCII.GetString(ProtectedData.Unprotect(encryptedBytes, _entropy, DataProtectionScope.CurrentUser));
+            string decryptedString = Encoding.UTF8.GetString(ProtectedData.Unprotect(encryptedBytes, _entropy, DataProtectionScope.CurrentUser));
             return decryptedString;
         }
 
