@@ -298,6 +298,9 @@ namespace MileNo.Tests
                 Assert.True(login.Success);
                 Assert.Equal(IxvadorService.ServiceModeKey, login.Token);
                 Assert.False(service.CheckLocalLogin(admin.Email, "Wrong1a").Success);
+                // A password with an accented letter comes back as it was protected.
+                service.SetLocalLogin(admin.Email, "Pässwort1");
+                Assert.True(service.CheckLocalLogin(admin.Email, "Pässwort1").Success);
                 service.DeleteFacility(true, facility, admin.Token);
             }
         }

@@ -40,7 +40,7 @@ namespace MileNo.Tests
             var provider = new ReportProvider(connection);
 
             var unit = provider.GetUnitReportByUnitId(unitKey);
-            Assert.Equal(("Lobby", 4, 4, 2), (unit.UnitName, unit.Doors.Count(), unit.Relays.Count(), unit.Schedules.Count()));
+            Assert.Equal(("Lobby", 4, 4, 2, "30"), (unit.UnitName, unit.Doors.Count(), unit.Relays.Count(), unit.Schedules.Count(), unit.Settings.DeactivationDays));
             var credentials = (CredentialReportViewModel)new CredentialReportInstructionsViewModel().GetReport(path, unitKey);
             Assert.Equal(new[] { "150", "151" }, credentials.Credentials.Select(c => c.PINNO).ToArray());
             Assert.StartsWith("Doe Jane", credentials.Credentials.First().AssignedTo);

@@ -51,7 +51,12 @@ namespace MileNo.Tests
             Assert.False(credentials.CheckCredNumRange(200, 100, unitKey));
             Assert.Equal("", Read().CredentialID1);
 
-            Assert.Empty(new ResidentProvider { DatabasePath = path, UnitKey = unitKey }.Delete(new TenantViewModel { UnitKey = unitKey, TenantID = tenantId }));
+            // A delete that fails, here on a missing database, reports its error again when retried.
+            var resident = new TenantViewModel { UnitKey = unitKey, TenantID = tenantId };
+            var missing = new ResidentProvider { DatabasePath = path + ".missing", UnitKey = unitKey };
+            Assert.NotEmpty(missing.Delete(resident));
+            Assert.NotEmpty(missing.Delete(resident));
+            Assert.Empty(new ResidentProvider { DatabasePath = path, UnitKey = unitKey }.Delete(resident));
             Assert.DoesNotContain(tenants.GetTenants(unitKey), t => t.TenantID == tenantId);
         }
     }
