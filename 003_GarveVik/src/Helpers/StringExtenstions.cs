@@ -103,7 +103,7 @@ namespace GarveVik.Helpers
             }
 
             // Unused zero slots are dropped before the bytes are turned back into a string.
-            var sNew = utf8Encoding.GetString(newString.Where(c => c != 0).ToArray()); ;
+            var sNew = utf8Encoding.GetString(newString.Where(c => c != 0).ToArray());
 
             // Return encoded string.
             return sNew;

@@ -190,7 +190,7 @@ namespace MileNo.ViewModels.Controls
                 if (_facilityMangers == value)
                     return;
                 _facilityMangers = value;
-                RaisePropertyChanged(() => FacilityManagers); ;
+                RaisePropertyChanged(() => FacilityManagers);
             }
         }
 
