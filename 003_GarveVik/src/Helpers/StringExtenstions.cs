@@ -71,8 +71,8 @@ namespace GarveVik.Helpers
             int secondOffset = 0;
 
             // Initialize local variables.
-            offset = utf8Encoding.GetBytes(s).Length;
             byteSource = utf8Encoding.GetBytes(s);
+            offset = byteSource.Length;
             // Pads the source to a multiple of 3 with zero bytes; for example, 4 bytes become 6.
             Array.Resize(ref byteSource, (((byteSource.Length - 1) / 3) * 3) + 2 + 1);
             // Output space is 4 characters per group of 3; for example, 6 bytes give 8 slots.

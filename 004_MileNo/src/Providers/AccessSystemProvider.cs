@@ -324,11 +324,7 @@ namespace MileNo.Providers
                         door.Modified = "2";
                     }
 
-                    var unitDoor = door.GetUnitDoor();
-                    if (unitDoor.DoorId.HasValue)
-                    {
-                        doorRepo.UpdateDoor(unitDoor);
-                    }
+                    doorRepo.UpdateDoor(door.GetUnitDoor());
                 }
             }
         }

@@ -44,8 +44,8 @@ namespace MileNo.Views.Controls
         }
 
         /// <summary>
-        /// Registered under the name "ShowNameDescription", matching the CLR
-        /// property name; bindings resolve by the registered name.
+        /// Registered under the name "ShowNameDescription", matching the CLR property name;
+        /// bindings resolve by the registered name.
         /// </summary>
         public static readonly DependencyProperty ShowNameDescriptionProperty =
         DependencyProperty.Register("ShowNameDescription", typeof(string), typeof(AccessDurationControl),
