@@ -142,9 +142,7 @@ namespace BrimeMex
         public BackUpApiResult<BoolResult> CheckFacilityName(string name, Guid facilityGuid, string token)
         {
 
-            // The name is put into the query unescaped, so characters such as '&' or '#' change
-            // the query the server receives.
-            var request = WebRequest.Create(this._azurePath + string.Format("api/ApiFacility/CheckFacilityName?name={0}&facilityGuid={1}", name, facilityGuid));
+            var request = WebRequest.Create(this._azurePath + string.Format("api/ApiFacility/CheckFacilityName?name={0}&facilityGuid={1}", Uri.EscapeDataString(name), facilityGuid));
             request.Method = "POST";
 
             try
@@ -161,7 +159,7 @@ namespace BrimeMex
         public BackUpApiResult<BoolResult> CheckFacilityName(string name, string token)
         {
 
-            var request = WebRequest.Create(this._azurePath + "api/ApiFacility/CheckFacilityName?name=" + name);
+            var request = WebRequest.Create(this._azurePath + "api/ApiFacility/CheckFacilityName?name=" + Uri.EscapeDataString(name));
             request.Method = "POST";
 
             try
@@ -248,9 +246,7 @@ namespace BrimeMex
         public BackUpApiResult<BackUpBlobApiResult> GetBlob(string token, string location, Guid facilityGuid)
         {
 
-            // The blob name goes into the query unescaped, so a location containing '&' or '?'
-            // would change the parameters sent.
-            var request = WebRequest.Create($"{_azurePath}api/BlobStorage/GetBlob?blobName={location}&facilityGuid={facilityGuid}");
+            var request = WebRequest.Create($"{_azurePath}api/BlobStorage/GetBlob?blobName={Uri.EscapeDataString(location)}&facilityGuid={facilityGuid}");
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
 
@@ -515,12 +511,11 @@ namespace BrimeMex
         }
 
         /// <summary>
-        /// No token is sent, so a password reset can be requested before signing in; the address
-        /// goes into the query unescaped, so a '+' in it may reach the server as a space.
+        /// No token is sent, so a password reset can be requested before signing in.
         /// </summary>
         public BackUpApiResult<WebApiErrorResult> RequestPasswordReset(string emailAddress)
         {
-            var apiRequest = $"{_azurePath}api/ApiAccount/RequestPasswordReset?emailAddress={emailAddress}";
+            var apiRequest = $"{_azurePath}api/ApiAccount/RequestPasswordReset?emailAddress={Uri.EscapeDataString(emailAddress)}";
 
             var request = WebRequest.Create(apiRequest);
             request.Method = "POST";
@@ -537,20 +532,21 @@ namespace BrimeMex
 
                 var result = GetErrorResponse(ex);
 
-                // An error body that is not a JSON object makes this throw, and a null
-                // deserialization makes the key test throw.
-                var dict = JsonConvert.DeserializeObject<Dictionary<string, string>>(result);
+                // An empty body, or one that is not a JSON object, reads as no values.
+                var dict = DeserializeErrorBody(result) ?? new Dictionary<string, string>();
                 if (dict.ContainsKey("error_description"))
                 {
                     // A body with "error_description" is already in the token error shape, so it
-                    // is parsed by key instead of by position.
-                    return HandelRegException<WebApiErrorResult>(ex);
+                    // is parsed by key instead of by position; the body is read already.
+                    apiResult.error_description = dict["error_description"];
+                    apiResult.error = dict.ContainsKey("error") ? dict["error"] : "error";
+                    return apiResult;
                 }
 
                 // This relies on the order of the JSON properties: the first value is taken as the
-                // description and the second as the error code, and fewer than two values throws.
-                apiResult.error_description = dict.Values.ElementAt(0);
-                apiResult.error = dict.Values.ElementAt(1);
+                // description and the second as the error code; a missing value is left null.
+                apiResult.error_description = dict.Values.ElementAtOrDefault(0);
+                apiResult.error = dict.Values.ElementAtOrDefault(1);
 
                 return apiResult;
             }
@@ -639,14 +635,12 @@ namespace BrimeMex
             request.ContentLength = dataBytes.Length;
 
 
-            // The body is written outside the try block, so a failure to reach the server throws a
-            // WebException to the caller instead of returning a failed result.
-            var stream = request.GetRequestStream();
-            stream.Write(dataBytes, 0, dataBytes.Length);
-            stream.Close();
-
             try
             {
+                var stream = request.GetRequestStream();
+                stream.Write(dataBytes, 0, dataBytes.Length);
+                stream.Close();
+
                 // The response body is never read on success; a 2xx reply always yields a success
                 // result with no payload.
                 request.GetResponse().Close();
@@ -681,9 +675,8 @@ namespace BrimeMex
 
                 client.Headers.Add("Authorization", $"Bearer {token}");
 
-                // The file name and the culture-formatted modification date go into the query
-                // unescaped.
-                var request = _azurePath + $"api/TenatImage/Post?modDate={image.LastWriteTime}&facilityGuid={facilityGuid}&fileName={image.Name}";
+                // The culture-formatted modification date goes into the query unescaped.
+                var request = _azurePath + $"api/TenatImage/Post?modDate={image.LastWriteTime}&facilityGuid={facilityGuid}&fileName={Uri.EscapeDataString(image.Name)}";
                 client.UploadFile(new Uri(request), image.FullName);
             }
         }
@@ -828,7 +821,7 @@ namespace BrimeMex
                     // server omitted that field.
                     var result = GetErrorResponse(exception);
 
-                    var dict = JsonConvert.DeserializeObject<Dictionary<string, string>>(result);
+                    var dict = DeserializeErrorBody(result) ?? new Dictionary<string, string>();
 
                     backUpApiResult.error_description = dict.ContainsKey("error_description")
                         ? dict["error_description"]
@@ -847,10 +840,9 @@ namespace BrimeMex
 
             var result = GetErrorResponse(exception);
 
-            // A body that is empty or whitespace deserializes to null and falls back to the
-            // exception message; a body that is not a JSON object of string values throws a
-            // JsonException out of this handler.
-            var dict = JsonConvert.DeserializeObject<Dictionary<string, string>>(result);
+            // A body that is empty, or not a JSON object of string values, such as the message
+            // given when no response came, falls back to the exception message.
+            var dict = DeserializeErrorBody(result);
             if (dict == null)
             {
                 backUpApiResult.error_description = exception.Message;
@@ -901,8 +893,17 @@ namespace BrimeMex
 
             var errorList = new List<string>();
             // An empty body deserializes to null and yields an empty error list, so a failed
-            // result can carry no messages.
-            var errorResult = JsonConvert.DeserializeObject<RegistrationResult>(result);
+            // result can carry no messages. Text that is not JSON, such as the message given when
+            // no response came, is the one message.
+            RegistrationResult errorResult;
+            try
+            {
+                errorResult = JsonConvert.DeserializeObject<RegistrationResult>(result);
+            }
+            catch (JsonException)
+            {
+                errorResult = new RegistrationResult { Message = result };
+            }
             if (errorResult != null)
             {
                 if (errorResult.ModelState != null)
@@ -922,6 +923,17 @@ namespace BrimeMex
                 }
             }
             return errorList;
+        }
+        private static Dictionary<string, string> DeserializeErrorBody(string result)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<Dictionary<string, string>>(result);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
         }
         private static void AddAuthHeader(WebRequest webRequest, string token)
         {
