@@ -45,8 +45,6 @@ namespace BrimeMex.Services
         {
             var imageResult = _backUpApi.GetTenantImages(_facilities.Select(f => f.FacilityGuid), token);
             if (!imageResult.Success) throw new Exception("Error getting backups");
-            // With no images for any facility, no database is checked either and the count is 0.
-            if (!imageResult.Result.Images.Any()) return 0;
             var images = imageResult.Result.Images.ToList();
             var count = 0;
             var backUps = _backUpApi.GetAllBackups(token).Result.BackUps;
@@ -127,11 +125,9 @@ namespace BrimeMex.Services
                                 fileStream.Write(blobResult.Result.BackUp, 0, blobResult.Result.BackUp.Length);
                                 fileStream.Flush();
                                 fileStream.Close();
+                                File.SetLastWriteTime(path, image.BackupDate);
                             }
                         }
-                        // Runs even when the download failed, so on a failed first attempt the
-                        // file does not exist and this call throws.
-                        File.SetLastWriteTime(path, image.BackupDate);
                     }
                 }
                 // Always ends with current equal to total so listeners can close their progress
