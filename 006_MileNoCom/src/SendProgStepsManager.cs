@@ -144,7 +144,7 @@ namespace MileNoCom
         {
             clsSendProgStepsClass unitSendProgSteps = new clsSendProgStepsClass();
             short intError = 0;
-            // A message type other than Welcome or Instructions generates no step.
+            // A message type other than Welcome or Instruction generates no step.
             switch (messageType)
             {
                 case MessageTypes.Welcome:

@@ -510,11 +510,10 @@ namespace MileNo.ViewModels
 					// sent only after it is turned back on.
 					DoNotSendViewModelPropertyChanged = true;
 					_selectedAccessSystem = value;
-					RaisePropertyChanged("UnitSettings");
-					RaisePropertyChanged("SelectedAccessSystem", false);
-
                     // Clear out cached unit settings
                     _unitSettings = null;
+					RaisePropertyChanged("UnitSettings");
+					RaisePropertyChanged("SelectedAccessSystem", false);
 
 					DoNotSendViewModelPropertyChanged = false;
 					Messenger.Default.Send(new AccessSystemSelectionChanged(_selectedAccessSystem));

@@ -314,6 +314,9 @@ namespace MileNo.ViewModels
                     if (!Tabs.OfType<FacilityManagerViewModel>().Any())
                         Tabs.Insert(0, ServiceLocator.Current.GetInstance<FacilityManagerViewModel>());
                 }
+
+                if (!Tabs.OfType<FacilitiesViewModel>().Any())
+                    Tabs.Insert(Tabs.OfType<FacilityManagerViewModel>().Count(), ServiceLocator.Current.GetInstance<FacilitiesViewModel>());
             }
 
             if (CurrentUserIsInstaller)

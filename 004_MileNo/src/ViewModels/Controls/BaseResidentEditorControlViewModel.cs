@@ -238,12 +238,9 @@ namespace MileNo.ViewModels.Controls
         /// </summary>
         protected void LoadTenantCredentials()
         {
-            // Reads CurrentFacility.DatabasePath before the tenant check, so a facility must be
-            // selected even when the tenant is null.
-            var provider = new MileNo.Providers.CredentialBankProvider { DatabasePath = CurrentFacility.DatabasePath };
-
             if (_currentTenant != null)
             {
+                var provider = new MileNo.Providers.CredentialBankProvider { DatabasePath = CurrentFacility.DatabasePath };
                 this.Credential1 = provider.GetCredentialViewModel(_currentTenant.UnitKey, _currentTenant.CredentialID1);
                 this.Credential2 = provider.GetCredentialViewModel(_currentTenant.UnitKey, _currentTenant.CredentialID2);
 

@@ -187,6 +187,9 @@ namespace MileNo.ViewModels.Controls
 
         private void ValidateFacilityCode(int value)
         {
+            // A range error of the type chosen before no longer applies.
+            PassValidation("FacilityCode", errorMsg26Bit);
+            PassValidation("FacilityCode", errorMsg30Bit);
             if (CredentialType == CredentialType.Vellalia30BitCard)
             {
                 var validFCMsg = Resources.FacilityCodeError.Replace("##MIN##", min30fc.ToString());

@@ -255,6 +255,11 @@ namespace MileNo.ViewModels.Tabs
                 Facility = facility;
                 Facility.SelectedAccessSystem = accessSystem;
             }
+            else
+            {
+                // Activate then takes the main window's facility, for a door command too.
+                Facility = null;
+            }
             Activate();
             ShowCancelButton = true;
         }
