@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Data.SQLite;
 using BrimeMex;
 using BrimeMex.Models;
@@ -39,6 +41,51 @@ namespace MileNo.Tests
         public void Dispose() => Server.Stop();
     }
 
+    /// <summary>
+    /// A cloud that answers every request with one error status and body, or, when no status is
+    /// given, a free port where nothing listens.
+    /// </summary>
+    public sealed class FailingCloud : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+
+        public FailingCloud(int status = 0, string body = "")
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Prefix = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            if (status == 0)
+            {
+                return;
+            }
+            _listener.Prefixes.Add(Prefix);
+            _listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = _listener.GetContext();
+                        var bytes = Encoding.UTF8.GetBytes(body);
+                        context.Response.StatusCode = status;
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // Stopped.
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public string Prefix { get; }
+
+        public void Dispose() => _listener.Close();
+    }
+
     public class IxvadorServiceTests : IClassFixture<CloudFixture>
     {
         private const string Password = "Secret1a";
@@ -58,7 +105,8 @@ namespace MileNo.Tests
         /// <summary>Registers a new administrator and signs it in; returns its e-mail and token.</summary>
         private (string Email, string Token, Guid Code) SignUp(IxvadorService service)
         {
-            var email = "admin" + Guid.NewGuid().ToString("N") + "@example.com";
+            // The '+' must reach the cloud as sent, in a form body or in a query.
+            var email = "admin+" + Guid.NewGuid().ToString("N") + "@example.com";
             var code = Guid.NewGuid();
             Assert.Empty(service.RegisterInstaller(email, Password, Password, code));
             return (email, service.GetToken(email, Password).Token, code);
@@ -66,7 +114,7 @@ namespace MileNo.Tests
 
         private static Facility NewFacility(params FacilityManager[] managers)
         {
-            var facility = new Facility { FacilityName = "Site " + Guid.NewGuid().ToString("N").Substring(0, 8), Managers = managers.ToList() };
+            var facility = new Facility { FacilityName = "Site #1 & Co " + Guid.NewGuid().ToString("N").Substring(0, 8), Managers = managers.ToList() };
             facility.Address.Address = "1 Main St " + Guid.NewGuid().ToString("N");
             facility.Address.City = "Springfield";
             facility.Address.State = "IL";
@@ -118,6 +166,7 @@ namespace MileNo.Tests
                 Assert.Equal(offline ? new string[0] : new[] { facility.FacilityName }, cloud.Select(f => f.FacilityName));
                 Assert.Equal(!offline, service.FacilityNameInUse(facility.FacilityName, token, false));
                 Assert.False(service.FacilityNameInUse(facility.FacilityName, facility.FacilityGuid, token, false));
+                Assert.Equal(!offline, service.FacilityNameInUse(facility.FacilityName, Guid.NewGuid(), token, false));
 
                 service.DeleteFacility(!offline, facility, token);
 
@@ -206,7 +255,7 @@ namespace MileNo.Tests
             {
                 var token = SignUp(service).Token;
                 var facility = Add(service, token, false);
-                var photo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+                var photo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + " & 1.jpg");
                 File.WriteAllBytes(photo, new byte[] { 1, 2, 3 });
                 var tenants = new TenantRepository(DatabaseHelper.JetConnectionString(facility.DatabasePath));
                 var tenantId = tenants.SaveTenant(new Tenant { UnitKey = "U1", LastName = "Doe", FirstName = "Jane", PicturePath = photo, Resident = "0", LastModifiedDate = DateTime.Now.ToString() }).TenantID;
@@ -218,6 +267,54 @@ namespace MileNo.Tests
                 Assert.NotEqual(photo, picturePath);
                 Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(picturePath));
                 service.DeleteFacility(true, facility, token);
+            }
+        }
+
+        [Fact]
+        public void SyncMdbs_RestoresANewerBackup_WithNoPhotosStored_AndPassesOverAnEmptyPhoto()
+        {
+            var store = TestDatabases.NewLocalStore();
+            using (var service = new IxvadorService(new LocalData(store), new BackUpApi(_cloud.Server.Prefix)))
+            {
+                var token = SignUp(service).Token;
+                var facility = Add(service, token, false);
+                var saved = File.ReadAllBytes(facility.DatabasePath);
+                service.SaveBackUp(token, facility.FacilityGuid, facility.DatabasePath);
+                File.Delete(facility.DatabasePath);
+
+                Assert.Equal(1, service.SyncMdbs(token, store));
+
+                Assert.Equal(saved, File.ReadAllBytes(facility.DatabasePath));
+                var photo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+                File.WriteAllBytes(photo, new byte[0]);
+                new BackUpApi(_cloud.Server.Prefix).AddImage(new FileInfo(photo), facility.FacilityGuid, token);
+                Assert.Equal(0, service.SyncMdbs(token, store));
+                service.DeleteFacility(true, facility, token);
+            }
+        }
+
+        [Fact]
+        public void CloudFailures_ComeBackAsFailedResults_WithTheirMessages()
+        {
+            var registration = new RegistrationModel { Email = "ann@example.com", Password = Password, ConfirmPassword = Password, InstallerCode = Guid.NewGuid() };
+            using (var down = new FailingCloud())
+            {
+                var api = new BackUpApi(down.Prefix);
+                Assert.Single(api.RegisterInstaller(registration).Result.ErrorList);
+                Assert.Single(api.PasswordReset(new ResetPasswordBindingModel()).Result.ErrorList);
+                Assert.False(api.RequestPasswordReset("ann@example.com").Success);
+                Assert.False(string.IsNullOrEmpty(api.GetCloudFacilities(new string[0], "token").error_description));
+            }
+            using (var refusing = new FailingCloud(400, "{\"error\":\"invalid_grant\",\"error_description\":\"No account uses this address.\"}"))
+            {
+                var reset = new BackUpApi(refusing.Prefix).RequestPasswordReset("ann@example.com");
+                Assert.Equal((false, "invalid_grant", "No account uses this address."), (reset.Success, reset.error, reset.error_description));
+            }
+            using (var empty = new FailingCloud(400))
+            {
+                var api = new BackUpApi(empty.Prefix);
+                Assert.False(api.RequestPasswordReset("ann@example.com").Success);
+                Assert.Equal("error_description", api.GetToken("ann@example.com", Password).error_description);
             }
         }
 
