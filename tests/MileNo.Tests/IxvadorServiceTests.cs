@@ -28,12 +28,18 @@ namespace MileNo.Tests
     {
         public CloudFixture()
         {
+            Server = new CloudServer(FreePrefix());
+            Server.Start();
+        }
+
+        /// <summary>An address on a loopback port that nothing listens on.</summary>
+        public static string FreePrefix()
+        {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Server = new CloudServer("http://127.0.0.1:" + port + "/");
-            Server.Start();
+            return "http://127.0.0.1:" + port + "/";
         }
 
         public CloudServer Server { get; }
@@ -51,10 +57,7 @@ namespace MileNo.Tests
 
         public FailingCloud(int status = 0, string body = "")
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Prefix = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
+            Prefix = CloudFixture.FreePrefix();
             if (status == 0)
             {
                 return;
